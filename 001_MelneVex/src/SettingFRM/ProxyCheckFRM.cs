@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+using JALLAREN;
+
+using iProperties=MelneVex.settingfrm.iProperties;
+using MelneVex.settingfrm;
+
+namespace MelneVex.SettingFRM
+{
+    public partial class ProxyCheckFRM : Form
+    {
+        Button applyBTN;
+        public ProxyCheckFRM(ref Button _applyBTN)
+        {
+            InitializeComponent();
+            
+            applyBTN = _applyBTN;
+            setSettingToUI();
+        }
+
+        public void saveSetting()
+        {
+            try
+            {
+                iProperties.MAIN.CheckProxy_TimesToCheck = int.Parse(tbTimesToCheck.Value.ToString());
+                iProperties.MAIN.CheckProxyTimeout = int.Parse(trackBar3.Value.ToString());
+            }
+            catch
+            {
+            }
+        }
+
+        public void setSettingToUI()
+        {
+            tbTimesToCheck.Value = (decimal)iProperties.MAIN.CheckProxy_TimesToCheck;
+            
+            trackBar3.Value = iProperties.MAIN.CheckProxyTimeout;
+        }
+
+        private void trackBar3_ValueChanged(object sender, EventArgs e)
+        {
+            tbTimeout.Text = trackBar3.Value.ToString();
+            applyBTN.Enabled = true;
+        }
+
+        private void tbTimesToCheck_ValueChanged(object sender, EventArgs e)
+        {
+            applyBTN.Enabled = true;
+        } 
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+          CountryChecker countryChecker = new CountryChecker(iProperties.URL.STPSRegionsFile);
+            countryChecker.showDownloadCounryDialog();
+
+        }
+
+        private void lblblb_Click(object sender, EventArgs e)
+        {
+
+        }
+
+    }
+}
