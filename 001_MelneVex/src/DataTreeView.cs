@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-using PSCH.stPRX;
 
 namespace MelneVex
 {
@@ -198,8 +197,8 @@ namespace MelneVex
         /// </summary>
         public int  initTopology2(DataTreeNode parent)
         {
-            DataRow[] PRXRows = tableOfProxy.Select("ParentFolderID='" + parent.nodeID + "' and IsFolder=false");
-            DataRow[] currFolderRows = tableOfProxy.Select("ParentFolderID='" + parent.nodeID + "' and IsFolder=true");
+            DataRow[] PRXRows = tableOfProxy.Select("ParentFolderID='" + parent.nodeID + "' and IsFolder='false'");
+            DataRow[] currFolderRows = tableOfProxy.Select("ParentFolderID='" + parent.nodeID + "' and IsFolder='true'");
 
             int currctPRX = PRXRows.Length;
 

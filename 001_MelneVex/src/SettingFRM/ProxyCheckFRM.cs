@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using JALLAREN;
 
-using iProperties=MelneVex.settingfrm.iProperties;
+using iProperties=MelneVex.iProperties;
 using MelneVex.settingfrm;
 
 namespace MelneVex.SettingFRM
