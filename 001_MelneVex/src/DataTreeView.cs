@@ -36,6 +36,10 @@ namespace MelneVex
             this.BeforeLabelEdit += new NodeLabelEditEventHandler(dataTreeView1_BeforeLabelEdit);
             this.AfterLabelEdit += new NodeLabelEditEventHandler(dataTreeView1_AfterLabelEdit);
             this.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(dataTreeView1_NodeMouseDoubleClick_1);
+            this.KeyDown += new KeyEventHandler(dataTreeView1_KeyDown);
+            this.ItemDrag += new ItemDragEventHandler(dataTreeView1_ItemDrag);
+            this.DragOver += new DragEventHandler(dataTreeView1_DragOver);
+            this.DragDrop += new DragEventHandler(dataTreeView1_DragDrop);
             timer1.Tick += new EventHandler(timer1_Tick);
         }
         private void initProperties()
@@ -112,6 +116,34 @@ namespace MelneVex
                         break;
                 }
             }
+        }
+
+        private void dataTreeView1_ItemDrag(object sender, ItemDragEventArgs e)
+        {
+            DoDragDrop(e.Item, DragDropEffects.Move | DragDropEffects.Copy);
+        }
+
+        /// <summary>
+        /// Ctrl copies, otherwise the folder is moved.
+        /// </summary>
+        private void dataTreeView1_DragOver(object sender, DragEventArgs e)
+        {
+            e.Effect = (ModifierKeys & Keys.Control) == Keys.Control ? DragDropEffects.Copy : DragDropEffects.Move;
+        }
+
+        /// <summary>
+        /// Drops a folder onto the folder under the mouse. The fixed folders may be copied but
+        /// not moved; the targets that copyFromTo and copyAndDeleteNode refuse stay refused.
+        /// </summary>
+        private void dataTreeView1_DragDrop(object sender, DragEventArgs e)
+        {
+            DataTreeNode dragged = (DataTreeNode)e.Data.GetData(typeof(DataTreeNode));
+            DataTreeNode target = (DataTreeNode)GetNodeAt(PointToClient(new System.Drawing.Point(e.X, e.Y)));
+            if (dragged == null || target == null) return;
+            if (e.Effect == DragDropEffects.Copy)
+                copyFromTo(dragged.nodeID, target.nodeID);
+            else if (dragged.parentID != "-1")
+                copyAndDeleteNode(dragged.nodeID, target.nodeID);
         }
 
         private void timer1_Tick(object sender, EventArgs e)

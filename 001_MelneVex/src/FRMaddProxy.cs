@@ -444,15 +444,16 @@ namespace MelneVex
         #region Form events
         private void FRMaddProxy_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A close not started by a successful OK asks for confirmation. Answering No keeps the
-            // dialog open.
+            // A close not started by a successful OK asks for confirmation and counts as a
+            // cancel, even after the "go back and edit" answer set IsCanceled to false. Answering
+            // No keeps the dialog open.
             if (!okPressed)
             {
+                IsCanceled = true;
                 DialogResult dr = MessageBox.Show("Are you sure you want to cancel?", "Cancel saving?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (DialogResult.No == dr)
                 {
                     e.Cancel = true;
-                    IsCanceled = true;
                 }
             }
         }

@@ -1,15 +1,18 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
+using MelneVex.generalClasses;
 
 namespace MelneVex
 {
     /// <summary>
-    /// The main window: the folder tree on the left, the shown folder's content on the right and
-    /// the active proxy in the status strip.
+    /// The main window: the folder tree on the left, the shown folder's content on the right, the
+    /// commands of the proxy list in the tool strip and the active proxy in the status strip.
     /// </summary>
     public partial class MainFRM : Form
     {
-        private MyDataMNG tableOfProxy = new MyDataMNG();
+        internal MyDataMNG tableOfProxy = new MyDataMNG();
+        private LastUsedProxyMNG lastUse;
 
         public MainFRM()
         {
@@ -17,6 +20,7 @@ namespace MelneVex
             tableOfProxy.initDataMNG(ref dataGridView1, ref label1, ref label2, ref tbPath);
             dataTreeView1.FirstINIT(ref tableOfProxy);
             dataTreeView1.initTopology("0");
+            lastUse = new LastUsedProxyMNG(ref cbRecent);
             changeActiveProxy();
         }
 
@@ -32,5 +36,172 @@ namespace MelneVex
             lbstatusText.Text = isSet ? Proxies.GetProxyName() : "PROXY NOT SET";
             lbstatus.Image = isSet ? Properties.Resources.GREEN : Properties.Resources.CRIMSON;
         }
+
+        /// <summary>
+        /// Rebuilds the tree on the folder shown in the grid and shows that folder again.
+        /// </summary>
+        internal void refreshView()
+        {
+            string shown = tableOfProxy.displayNodeIDinGrid;
+            dataTreeView1.initTopology(shown == "-1" ? "0" : shown);
+            tableOfProxy.updateDataGrid(dataTreeView1);
+            changeActiveProxy();
+        }
+
+        private DataRow selectedGridRow()
+        {
+            if (dataGridView1.SelectedRows.Count != 1) return null;
+            DataRow[] rows = tableOfProxy.Select("ID='" + dataGridView1.SelectedRows[0].Cells["ID"].Value + "'");
+            return rows.Length == 1 ? rows[0] : null;
+        }
+
+        #region Proxies
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            DataRow row = tableOfProxy.NewRow();
+            FRMaddProxy frm = new FRMaddProxy("Add proxy", ref row);
+            frm.ShowDialog(this);
+            if (!frm.IsCanceled) addProxyRow(row, frm.CBisToFav.Checked);
+        }
+
+        /// <summary>
+        /// Puts a proxy from the add dialog into the folder shown in the grid (My Proxies when the
+        /// grid shows the top level) and, when asked, a copy of it with its own ID into Favorites.
+        /// </summary>
+        internal void addProxyRow(DataRow row, bool isToFav)
+        {
+            string folder = tableOfProxy.displayNodeIDinGrid;
+            row["ParentFolderID"] = folder == "-1" ? "0" : folder;
+            tableOfProxy.Rows.Add(row);
+            if (isToFav) tableOfProxy.Rows.Add(tableOfProxy.copyAndReturnRow(row, "2", new PIDmng().getNEWpid()));
+            tableOfProxy.saveTBLToFile();
+            refreshView();
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            DataRow row = selectedGridRow();
+            if (row == null || tableOfProxy.isFolder(row["ID"].ToString())) return;
+            FRMaddProxy frm = new FRMaddProxy("Edit proxy", ref row, true);
+            frm.ShowDialog(this);
+            if (frm.IsCanceled) return;
+            tableOfProxy.saveTBLToFile();
+            refreshView();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (ActiveControl == dataTreeView1)
+            {
+                if (dataTreeView1.SelectedNode != null) dataTreeView1.deleteNodeOnUserAsk(((DataTreeNode)dataTreeView1.SelectedNode).nodeID);
+            }
+            else if (selectedGridRow() != null)
+            {
+                dataTreeView1.deleteNodeOnUserAsk(selectedGridRow()["ID"].ToString());
+            }
+        }
+
+        private void btnNewFolder_Click(object sender, EventArgs e)
+        {
+            DataTreeNode node = (DataTreeNode)dataTreeView1.SelectedNode;
+            dataTreeView1.addNewFolder(node != null ? node.nodeID : "0");
+        }
+
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            DataRow row = selectedGridRow();
+            if (row == null) return;
+            string id = row["ID"].ToString();
+            if (tableOfProxy.isFolder(id))
+            {
+                dataTreeView1.getNodeOfSelectedRowInGrid(id);
+                tableOfProxy.dataGridDisplayData(id, dataTreeView1.SelectedNode.FullPath);
+            }
+            else
+                connectProxy(row["Name"].ToString(), row["Address"].ToString());
+        }
+
+        private void MainFRM_KeyDown(object sender, KeyEventArgs e)
+        {
+            bool isRenaming = dataTreeView1.SelectedNode != null && dataTreeView1.SelectedNode.IsEditing;
+            if (e.KeyCode == Keys.Delete && !isRenaming) btnDelete_Click(sender, e);
+        }
+        #endregion
+
+        #region Activation
+        private void btnActivate_Click(object sender, EventArgs e)
+        {
+            DataRow row = selectedGridRow();
+            if (row != null && !tableOfProxy.isFolder(row["ID"].ToString()))
+                connectProxy(row["Name"].ToString(), row["Address"].ToString());
+        }
+
+        /// <summary>
+        /// Sets the proxy as the mini window does, keeps it in the settings and the recent list.
+        /// </summary>
+        internal void connectProxy(string name, string address)
+        {
+            Exception failure = runConnectProxyFRM(true, address);
+            iProperties.SettingNoRestore.CurrentAddress = failure == null ? address : "";
+            if (failure == null) iProperties.SettingNoRestore.LastActiveProxy = address;
+            lastUse.addProxyToList(name, address);
+            cbRecent.SelectedIndex = 0;
+            changeActiveProxy();
+        }
+
+        internal void btnDeactivate_Click(object sender, EventArgs e)
+        {
+            Exception failure = runConnectProxyFRM(false, "");
+            if (failure == null)
+                iProperties.SettingNoRestore.CurrentAddress = "";
+            else
+                MessageBox.Show("Error 771.\nFail deactivate proxy: " + failure.Message, "Error disconnect proxy", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            changeActiveProxy();
+        }
+
+        private Exception runConnectProxyFRM(bool isConnect, string address)
+        {
+            ConnectProxyFRM fr = new ConnectProxyFRM(isConnect, address);
+            fr.StartPosition = FormStartPosition.CenterParent;
+            fr.ShowDialog(this);
+            return fr.exception;
+        }
+
+        private void cbRecent_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Item 0 is the placeholder; refilling the list also lands here with index -1.
+            if (cbRecent.SelectedIndex <= 0) return;
+            string name = cbRecent.SelectedItem.ToString();
+            connectProxy(name, lastUse.getAddressOfSelectedProxy(name));
+        }
+        #endregion
+
+        #region Other windows
+        private void btnMini_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            frmMinimize mini = new frmMinimize(tableOfProxy, ref cbRecent);
+            mini.ShowDialog();
+            this.Show();
+            refreshView();
+        }
+
+        private void btnRotation_Click(object sender, EventArgs e)
+        {
+            new PRXRotation.PRXrotationFRM().ShowDialog(this);
+            changeActiveProxy();
+        }
+
+        private void btnHelp_Click(object sender, EventArgs e)
+        {
+            OpenURL.inDefaultBrowser(iProperties.URL.Help);
+        }
+
+        private void MainFRM_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            btnHelp_Click(sender, hlpevent);
+        }
+        #endregion
     }
 }
