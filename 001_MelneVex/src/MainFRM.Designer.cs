@@ -37,6 +37,7 @@ namespace MelneVex
             this.sep2 = new System.Windows.Forms.ToolStripSeparator();
             this.btnMini = new System.Windows.Forms.ToolStripButton();
             this.btnRotation = new System.Windows.Forms.ToolStripButton();
+            this.btnSettings = new System.Windows.Forms.ToolStripButton();
             this.btnHelp = new System.Windows.Forms.ToolStripButton();
             this.dataTreeView1 = new MelneVex.DataTreeView();
             this.label1 = new System.Windows.Forms.Label();
@@ -131,6 +132,7 @@ namespace MelneVex
             this.sep2,
             this.btnMini,
             this.btnRotation,
+            this.btnSettings,
             this.btnHelp});
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.TabIndex = 4;
@@ -215,6 +217,15 @@ namespace MelneVex
             this.btnRotation.ToolTipText = "Proxy rotation";
             this.btnRotation.Click += new System.EventHandler(this.btnRotation_Click);
             // 
+            // btnSettings
+            // 
+            this.btnSettings.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.btnSettings.Image = global::MelneVex.Properties.Resources.STprx;
+            this.btnSettings.Name = "btnSettings";
+            this.btnSettings.Text = "Settings";
+            this.btnSettings.ToolTipText = "Settings";
+            this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
+            // 
             // btnHelp
             // 
             this.btnHelp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
@@ -285,6 +296,7 @@ namespace MelneVex
         private System.Windows.Forms.ToolStripSeparator sep2;
         private System.Windows.Forms.ToolStripButton btnMini;
         private System.Windows.Forms.ToolStripButton btnRotation;
+        private System.Windows.Forms.ToolStripButton btnSettings;
         private System.Windows.Forms.ToolStripButton btnHelp;
         private MelneVex.DataTreeView dataTreeView1;
         private System.Windows.Forms.Label label1;

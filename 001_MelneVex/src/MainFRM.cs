@@ -193,6 +193,11 @@ namespace MelneVex
             changeActiveProxy();
         }
 
+        private void btnSettings_Click(object sender, EventArgs e)
+        {
+            new SettingFRM.SettingsFRM().ShowDialog(this);
+        }
+
         private void btnHelp_Click(object sender, EventArgs e)
         {
             OpenURL.inDefaultBrowser(iProperties.URL.Help);
