@@ -38,6 +38,7 @@ namespace MelneVex
             this.btnMini = new System.Windows.Forms.ToolStripButton();
             this.btnRotation = new System.Windows.Forms.ToolStripButton();
             this.btnSettings = new System.Windows.Forms.ToolStripButton();
+            this.btnImport = new System.Windows.Forms.ToolStripButton();
             this.btnHelp = new System.Windows.Forms.ToolStripButton();
             this.dataTreeView1 = new MelneVex.DataTreeView();
             this.label1 = new System.Windows.Forms.Label();
@@ -125,6 +126,7 @@ namespace MelneVex
             this.btnEdit,
             this.btnDelete,
             this.btnNewFolder,
+            this.btnImport,
             this.sep1,
             this.btnActivate,
             this.btnDeactivate,
@@ -217,6 +219,15 @@ namespace MelneVex
             this.btnRotation.ToolTipText = "Proxy rotation";
             this.btnRotation.Click += new System.EventHandler(this.btnRotation_Click);
             // 
+            // btnImport
+            // 
+            this.btnImport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.btnImport.Image = global::MelneVex.Properties.Resources.DOWNLOAD_48;
+            this.btnImport.Name = "btnImport";
+            this.btnImport.Text = "Import";
+            this.btnImport.ToolTipText = "Import proxies from text";
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
+            // 
             // btnSettings
             // 
             this.btnSettings.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
@@ -297,6 +308,7 @@ namespace MelneVex
         private System.Windows.Forms.ToolStripButton btnMini;
         private System.Windows.Forms.ToolStripButton btnRotation;
         private System.Windows.Forms.ToolStripButton btnSettings;
+        private System.Windows.Forms.ToolStripButton btnImport;
         private System.Windows.Forms.ToolStripButton btnHelp;
         private MelneVex.DataTreeView dataTreeView1;
         private System.Windows.Forms.Label label1;

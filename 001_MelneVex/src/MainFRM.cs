@@ -193,6 +193,12 @@ namespace MelneVex
             changeActiveProxy();
         }
 
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            new ManualProxyDownload.ImportFRM(tableOfProxy).ShowDialog(this);
+            refreshView();
+        }
+
         private void btnSettings_Click(object sender, EventArgs e)
         {
             new SettingFRM.SettingsFRM().ShowDialog(this);
