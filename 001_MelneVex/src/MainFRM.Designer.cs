@@ -39,6 +39,7 @@ namespace MelneVex
             this.btnRotation = new System.Windows.Forms.ToolStripButton();
             this.btnSettings = new System.Windows.Forms.ToolStripButton();
             this.btnImport = new System.Windows.Forms.ToolStripButton();
+            this.btnCheck = new System.Windows.Forms.ToolStripButton();
             this.btnHelp = new System.Windows.Forms.ToolStripButton();
             this.dataTreeView1 = new MelneVex.DataTreeView();
             this.label1 = new System.Windows.Forms.Label();
@@ -127,6 +128,7 @@ namespace MelneVex
             this.btnDelete,
             this.btnNewFolder,
             this.btnImport,
+            this.btnCheck,
             this.sep1,
             this.btnActivate,
             this.btnDeactivate,
@@ -228,6 +230,15 @@ namespace MelneVex
             this.btnImport.ToolTipText = "Import proxies from text";
             this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
             // 
+            // btnCheck
+            // 
+            this.btnCheck.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.btnCheck.Image = global::MelneVex.Properties.Resources.PRXOKpng;
+            this.btnCheck.Name = "btnCheck";
+            this.btnCheck.Text = "Check";
+            this.btnCheck.ToolTipText = "Check the proxies of this folder";
+            this.btnCheck.Click += new System.EventHandler(this.btnCheck_Click);
+            // 
             // btnSettings
             // 
             this.btnSettings.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
@@ -309,6 +320,7 @@ namespace MelneVex
         private System.Windows.Forms.ToolStripButton btnRotation;
         private System.Windows.Forms.ToolStripButton btnSettings;
         private System.Windows.Forms.ToolStripButton btnImport;
+        private System.Windows.Forms.ToolStripButton btnCheck;
         private System.Windows.Forms.ToolStripButton btnHelp;
         private MelneVex.DataTreeView dataTreeView1;
         private System.Windows.Forms.Label label1;

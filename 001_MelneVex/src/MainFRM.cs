@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using JALLAREN;
 using MelneVex.generalClasses;
+using MelneVex.NewProxyChecker;
 
 namespace MelneVex
 {
@@ -126,6 +129,58 @@ namespace MelneVex
         {
             bool isRenaming = dataTreeView1.SelectedNode != null && dataTreeView1.SelectedNode.IsEditing;
             if (e.KeyCode == Keys.Delete && !isRenaming) btnDelete_Click(sender, e);
+        }
+        #endregion
+
+        #region Checking
+        /// <summary>
+        /// Checks the basic host:port proxies of the folder shown in the grid against the check
+        /// server, failed ones again up to the times-to-check setting, and offers to remove the
+        /// dead ones.
+        /// </summary>
+        private void btnCheck_Click(object sender, EventArgs e)
+        {
+            string folder = tableOfProxy.displayNodeIDinGrid;
+            string userIP = ProxyChecker.getUserIP();
+            if (userIP.ToLower().Contains("fail"))
+            {
+                MessageBox.Show(userIP, "Check proxies", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            CountryChecker countries = new CountryChecker(iProperties.URL.STPSRegionsFile);
+            bool isCheckRegion = countries.checkCountryList();
+            List<DataRow> toCheck = new List<DataRow>();
+            foreach (DataRow row in tableOfProxy.Select("ParentFolderID='" + folder + "' and IsFolder='false' and IsAdvance='false'"))
+                if (row["Address"].ToString().Split(':').Length == 2) toCheck.Add(row);
+
+            Cursor = Cursors.WaitCursor;
+            for (int round = 0; round < iProperties.MAIN.CheckProxy_TimesToCheck && toCheck.Count > 0; round++)
+            {
+                ProxyContainer container = new ProxyContainer();
+                container.isCheckRegion = isCheckRegion;
+                container.setTBLofCOuntry(ref countries.tableOfCountry);
+                foreach (DataRow row in toCheck)
+                {
+                    string[] hostPort = row["Address"].ToString().Split(':');
+                    container.addPRXtolist(hostPort[0].Trim(), hostPort[1].Trim(), row["ID"].ToString(), userIP);
+                }
+                container.performProxyChecking();
+                toCheck.Clear();
+                foreach (ProxyContainer result in container.listOfProxiesResult)
+                {
+                    bool alive = result.isSucceed;
+                    tableOfProxy.changeTestProxyDetails(result.Pid, result.RESregion, alive ? result.RESDelayTime : "", alive ? "ALIVE" : "DEAD", alive ? "7" : "6", alive ? result.RESanonLevel : "", "No Change", "No Change", false);
+                    if (!alive) toCheck.Add(tableOfProxy.Select("ID='" + result.Pid + "'")[0]);
+                }
+            }
+            Cursor = Cursors.Default;
+            tableOfProxy.saveTBLToFile();
+            refreshView();
+            if (tableOfProxy.isDeadProxyExistInParent(folder) && MessageBox.Show("Some proxies are dead. Remove them from this folder?", "Check proxies", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                tableOfProxy.removeDeadProxyFromParent(folder);
+                refreshView();
+            }
         }
         #endregion
 

@@ -419,7 +419,7 @@ namespace MelneVex.PRXRotation
                 PRXContainerr.isCheckRegion = false;
                 PRXContainerr.userIP = userIP;
                 //POP remain proxies
-                for (; iCount < tblToCheck.Rows.Count; iCount += 2)
+                for (; iCount < tblToCheck.Rows.Count; iCount++)
                 {
                     PRXContainerr.addPRXtolist(tblToCheck.Rows[iCount]["IP"].ToString().Trim(), tblToCheck.Rows[iCount]["Port"].ToString().Trim(), "", userIP);
                 }
