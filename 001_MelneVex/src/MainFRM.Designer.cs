@@ -288,7 +288,6 @@ namespace MelneVex
             this.Text = "Proxy Manager";
             this.Load += new System.EventHandler(this.MainFRM_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainFRM_KeyDown);
-            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.MainFRM_HelpRequested);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

@@ -129,6 +129,11 @@ namespace MelneVex
         {
             bool isRenaming = dataTreeView1.SelectedNode != null && dataTreeView1.SelectedNode.IsEditing;
             if (e.KeyCode == Keys.Delete && !isRenaming) btnDelete_Click(sender, e);
+            if (e.KeyCode == Keys.F1)
+            {
+                e.SuppressKeyPress = true;
+                btnHelp_Click(sender, e);
+            }
         }
         #endregion
 
@@ -262,11 +267,6 @@ namespace MelneVex
         private void btnHelp_Click(object sender, EventArgs e)
         {
             OpenURL.inDefaultBrowser(iProperties.URL.Help);
-        }
-
-        private void MainFRM_HelpRequested(object sender, HelpEventArgs hlpevent)
-        {
-            btnHelp_Click(sender, hlpevent);
         }
         #endregion
     }
