@@ -94,13 +94,14 @@ namespace MelneVex
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            DataRow row = selectedGridRow();
             if (ActiveControl == dataTreeView1)
             {
                 if (dataTreeView1.SelectedNode != null) dataTreeView1.deleteNodeOnUserAsk(((DataTreeNode)dataTreeView1.SelectedNode).nodeID);
             }
-            else if (selectedGridRow() != null)
+            else if (row != null)
             {
-                dataTreeView1.deleteNodeOnUserAsk(selectedGridRow()["ID"].ToString());
+                dataTreeView1.deleteNodeOnUserAsk(row["ID"].ToString());
             }
         }
 
