@@ -73,21 +73,37 @@ namespace Tests
             Assert.Equal("127.0.0.9:8888", rows(StartTests.loadList(), "ID='500'").Single()["Address"]);
         }
 
+        static void selectInGrid(MainFRM main, string id)
+        {
+            foreach (DataGridViewRow r in get<DataGridView>(main, "dataGridView1").Rows)
+                r.Selected = r.Cells["ID"].Value.ToString() == id;
+        }
+
         [Fact]
-        public void DeleteFolderWithItsContentAfterAsking()
+        public void DeleteTheFocusedFolderOrTheGridsProxy()
         {
             MainFRM main = shownMain();
             DataTreeView tree = get<DataTreeView>(main, "dataTreeView1");
+            main.tableOfProxy.addNewRow("keep me", "127.0.0.1:8888", "", "", "", "", "", "0", "599", "5", "false", "", "false");
             main.tableOfProxy.addNewRow("Work", "", "", "", "", "", "", "0", "600", "3", "", "", "true");
             main.tableOfProxy.addNewRow("p", "127.0.0.1:8888", "", "", "", "", "", "600", "601", "5", "false", "", "false");
             main.refreshView();
+            selectInGrid(main, "599");
+            tree.SelectedNode = tree.getNodeByNodeID("600");
+            tree.Focus();
             onDialog("MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
-            tree.deleteNodeOnUserAsk("600");
-            tree.deleteNodeOnUserAsk("1"); // a fixed folder stays
+            click(main, "btnDelete_Click"); // the tree has the focus: its folder goes, the grid's proxy stays
+            Assert.Empty(rows(main.tableOfProxy, "ID='600' or ID='601'"));
+            Assert.Single(rows(main.tableOfProxy, "ID='599'"));
+            tree.SelectedNode = tree.getNodeByNodeID("1");
+            click(main, "btnDelete_Click"); // a fixed folder stays
+            Assert.Equal(4, main.tableOfProxy.Rows.Count);
+
+            get<DataGridView>(main, "dataGridView1").Focus();
+            selectInGrid(main, "599");
+            click(main, "btnDelete_Click");
             main.Close();
-            MyDataMNG saved = StartTests.loadList();
-            Assert.Empty(rows(saved, "ID='600' or ID='601'"));
-            Assert.Equal(3, saved.Rows.Count);
+            Assert.Equal(3, StartTests.loadList().Rows.Count);
         }
 
         [Fact]

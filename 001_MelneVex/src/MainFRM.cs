@@ -95,7 +95,7 @@ namespace MelneVex
         private void btnDelete_Click(object sender, EventArgs e)
         {
             DataRow row = selectedGridRow();
-            if (ActiveControl == dataTreeView1)
+            if (dataTreeView1.Focused)
             {
                 if (dataTreeView1.SelectedNode != null) dataTreeView1.deleteNodeOnUserAsk(((DataTreeNode)dataTreeView1.SelectedNode).nodeID);
             }
