@@ -154,6 +154,38 @@ namespace Tests
         }
 
         [Fact]
+        public void MiniWindowOpensAFolderThenActivatesAndStopsItsProxy()
+        {
+            MainFRM main = shownMain();
+            main.tableOfProxy.addNewRow("tiny", "127.0.0.1:8888", "", "", "", "", "", "0", "900", "5", "false", "", "false");
+            main.refreshView();
+            object[] seen = null;
+            onDialog("frmMinimize", f =>
+            {
+                DataGridView dgv = get<DataGridView>(f, "dgv");
+                try
+                {
+                    click(f, "dgv_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); // My Proxies
+                    int inFolder = dgv.Rows.Count;
+                    click(f, "dgv_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); // tiny
+                    int status = Proxies.GetProxyStatus();
+                    string line = get<ToolStripStatusLabel>(f, "lbstatusText").Text;
+                    click(f, "btnStopProxy_Click");
+                    int stopped = Proxies.GetProxyStatus();
+                    click(f, "btnGoBack_Click");
+                    seen = new object[] { inFolder, status, line, stopped, dgv.Rows.Count };
+                }
+                finally { click(f, "toolStripButton1_Click"); }
+            });
+            iProperties.SettingNoRestore.Last20UsedPorxy = "";
+            click(main, "btnMini_Click");
+            Assert.True(main.Visible);
+            Assert.Equal("tiny", get<ToolStripComboBox>(main, "cbRecent").Items[1]);
+            main.Close();
+            Assert.Equal(new object[] { 1, 1, "127.0.0.1:8888", 0, 3 }, seen);
+        }
+
+        [Fact]
         public void ActivateAndDeactivateKeepStateAndRecentList()
         {
             MainFRM main = shownMain();
