@@ -20,6 +20,8 @@ namespace MelneVex.ManualProxyDownload
         {
             tableOfProxy = table;
             tbText.Multiline = true;
+            tbText.AcceptsReturn = true;
+            tbText.AcceptsTab = true;
             tbText.ScrollBars = ScrollBars.Both;
             tbText.Location = new System.Drawing.Point(8, 8);
             tbText.Size = new System.Drawing.Size(420, 260);
