@@ -8,4 +8,5 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 bash stubs/start.sh
 export MONO_IOMAP=all
-xvfb-run -a dotnet test tests/Tests.csproj
+dotnet build tests/Tests.csproj
+xvfb-run -a dotnet test --no-build tests/Tests.csproj
