@@ -20,12 +20,15 @@ namespace JALLAREN
 
                 try
                 {
-                    HttpWebResponse result = (HttpWebResponse)request.GetResponse();
-                    if (result.StatusCode == HttpStatusCode.OK)
+                    // Closed on return, so repeated checks do not use up the connections to the server.
+                    using (HttpWebResponse result = (HttpWebResponse)request.GetResponse())
                     {
-                        return "OK";
+                        if (result.StatusCode == HttpStatusCode.OK)
+                        {
+                            return "OK";
+                        }
+                        return result.StatusCode.ToString();
                     }
-                    return result.StatusCode.ToString();
                 }
                 catch (WebException webex)
                 {
