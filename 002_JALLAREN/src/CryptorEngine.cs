@@ -256,8 +256,8 @@ namespace JALLAREN
                 StreamReader myStreamReader = File.OpenText(file);
                 string willReturn;
                 string theContents = myStreamReader.ReadToEnd();
-                willReturn = Decrypt(theContents, true);
                 myStreamReader.Close();
+                willReturn = Decrypt(theContents, true);
                 return willReturn;
             }
             catch(Exception e)

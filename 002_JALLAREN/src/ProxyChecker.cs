@@ -108,6 +108,8 @@ namespace JALLAREN
             }catch(WebException webex)
             {
                 End = DateTime.Now;
+                // An error status comes with a response of its own, which is closed below.
+                WebResponse = (HttpWebResponse)webex.Response;
                 try {
                     WebResponse.Close();
                 }catch{}
@@ -248,6 +250,7 @@ namespace JALLAREN
             }
             catch (WebException webex)
             {
+                WebResponse = (HttpWebResponse)webex.Response;
                 try
                 {
                     WebResponse.Close();
@@ -275,6 +278,11 @@ namespace JALLAREN
                 while (count > 0);
                 returnedOut = sb.ToString();
             }catch{
+                try
+                {
+                    WebResponse.Close();
+                }
+                catch { }
                 return "Error 2216: Fail to read response from server!\nPlease Report this to us.";
             }
             try

@@ -28,12 +28,12 @@ namespace JALLAREN
 
         public static XmlDocument downNdecryptFile(string url,int numOfTry)
         {
+            string x1 = System.IO.Path.GetTempFileName();
+            string x2 = System.IO.Path.GetTempFileName();
             try
             {
-                string x1 = System.IO.Path.GetTempFileName();
-                string x2 = System.IO.Path.GetTempFileName();
-                downloadFile(url, x1, 4);
-                fileZipper.unzipFile(x1, x2);
+                downloadFile(url, x1, numOfTry);
+                if (!fileZipper.unzipFile(x1, x2)) throw new Exception("Fail to unzip " + url);
                 string x3 = CryptorEngine.decryptFile(x2);
                 XmlDocument returnX = new XmlDocument();
                 returnX.LoadXml(x3);
@@ -41,6 +41,11 @@ namespace JALLAREN
             }catch(Exception e)
             {
                 throw e;
+            }
+            finally
+            {
+                System.IO.File.Delete(x1);
+                System.IO.File.Delete(x2);
             }
         }
     }

@@ -9,11 +9,12 @@ namespace JALLAREN
 
         public static bool unzipFile(string fileNameToUnzip, string fileNameToSaveUnZip)
         {
+            FileStream FileStreamToUnzip = null;
+            System.IO.FileStream FileStreamAfterDecompression = null;
             try
             {
                 byte[] quartetBuffer;
-                FileStream FileStreamToUnzip = new System.IO.FileStream(fileNameToUnzip, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-                System.IO.FileStream FileStreamAfterDecompression;
+                FileStreamToUnzip = new System.IO.FileStream(fileNameToUnzip, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
 
                 GZipStream zipStream = new GZipStream(FileStreamToUnzip, CompressionMode.Decompress, true);
                 quartetBuffer = new byte[4];
@@ -37,15 +38,19 @@ namespace JALLAREN
                 }
                 FileStreamAfterDecompression = new System.IO.FileStream(fileNameToSaveUnZip, System.IO.FileMode.Create);
                 FileStreamAfterDecompression.Write(bufferTOsaveUnZippedFile, 0, bytesRead);
-                FileStreamToUnzip.Close();
                 zipStream.Close();
-                FileStreamAfterDecompression.Close();
 
                 
                 return true;
             }catch
             {
                 return false;
+            }
+            finally
+            {
+                // Closed on failure too, so the files are not held open.
+                if (FileStreamToUnzip != null) FileStreamToUnzip.Close();
+                if (FileStreamAfterDecompression != null) FileStreamAfterDecompression.Close();
             }
         }
 
