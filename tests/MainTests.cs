@@ -48,9 +48,18 @@ namespace Tests
                 click(f, "BTNok_Click");
             });
             click(main, "btnAdd_Click");
+            onDialog("FRMaddProxy", f =>
+            {
+                onDialog("MessageBoxForm", m => m.DialogResult = DialogResult.Yes); // no address: go back and edit
+                click(f, "BTNok_Click");
+                onDialog("MessageBoxForm", m => m.DialogResult = DialogResult.Yes); // then cancel after all
+                click(f, "btnCancel2_Click");
+            });
+            click(main, "btnAdd_Click");
             main.Close();
 
             MyDataMNG saved = StartTests.loadList();
+            Assert.Equal(6, saved.Rows.Count);
             DataRow basic = rows(saved, "Name='tiny'").Single();
             Assert.Equal("127.0.0.1:4464", basic["Address"]);
             Assert.Equal("0", basic["ParentFolderID"]);
