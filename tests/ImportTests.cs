@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MelneVex;
@@ -29,6 +31,10 @@ namespace Tests
             main = StartTests.startMain();
             Assert.Contains("127.0.0.7:80|127.0.0.7\t80\t\t\t\t\t\t\t\t\t", importInto(main, text, true));
             Assert.Equal(4, main.tableOfProxy.Select("ParentFolderID='1' and IsFolder='false' and ImageNumber='5'").Length);
+
+            // A separator is found as it is written, even one that means something in a pattern.
+            DataTable found = new mFillter().getFilteredIPs("127.0.0.5|8080 and 127.0.0.6.3128", new List<string> { "|", "." }, false);
+            Assert.Equal(new[] { "127.0.0.5:8080", "127.0.0.6:3128" }, found.Rows.Cast<DataRow>().Select(r => r["IP"] + ":" + r["Port"]).OrderBy(a => a));
         }
     }
 }

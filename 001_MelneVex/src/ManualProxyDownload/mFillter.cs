@@ -19,7 +19,7 @@ namespace MelneVex.ManualProxyDownload
         private string portFilter = @"\b(6553[0-5]|655[0-2]\d|65[0-4]\d\d|6[0-4]\d{3}|[1-5]\d{4}|[1-9]\d{0,3}|0)\b";
         public void test(string text, string seperator)
         {
-            string regExp = ipFilter + seperator + portFilter;
+            string regExp = ipFilter + Regex.Escape(seperator) + portFilter;
             Regex r = new Regex(regExp);
             MatchCollection ms = r.Matches(text);
             foreach (Match m in ms)
@@ -74,10 +74,9 @@ namespace MelneVex.ManualProxyDownload
             string regExp;
             foreach (string sep in seperators)
             {
-                // Each separator is joined into the pattern as regex text, not as a literal, so
-                // characters such as "." or "|" keep their regex meaning. The Split below uses the
-                // same string as plain text.
-                regExp = ipFilter + sep + portFilter;
+                // Each separator is joined into the pattern as plain text, so characters such as
+                // "." or "|" stand for themselves. The IP and the port are read from their groups.
+                regExp = "(?<ip>" + ipFilter + ")" + Regex.Escape(sep) + "(?<port>" + portFilter + ")";
 
                 r = new Regex(regExp);
                 ms = r.Matches(text);
@@ -86,12 +85,8 @@ namespace MelneVex.ManualProxyDownload
 
                 foreach (Match m in ms)
                 {
-                    string[] seperatorArray = new string[] { sep };
-                    string[] s = m.Value.Split(seperatorArray, StringSplitOptions.RemoveEmptyEntries);
-                    // A match holds the IP, the separator and the port, so s[1] exists when the
-                    // separator splits the match into two parts.
-                    string ip = s[0].Trim();
-                    string port = s[1].Trim();
+                    string ip = m.Groups["ip"].Value.Trim();
+                    string port = m.Groups["port"].Value.Trim();
                     // Single quotes are doubled so that each value stays a valid string literal
                     // inside the DataTable filter expression. A port that is already stored for
                     // this IP is not added again.
