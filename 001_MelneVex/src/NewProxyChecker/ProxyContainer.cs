@@ -123,6 +123,7 @@ namespace MelneVex.NewProxyChecker
 
             for (int i = 0; i < listOfProxiesTMP.Count; i++)
             {
+                listOfProxiesTMP[i].isCheckRegion = isCheckRegion;
                 resetEvents[i] = new ManualResetEvent(false);
                 // The index is the state so DoWork addresses the same slot in listOfProxiesTMP and
                 // resetEvents.
@@ -131,7 +132,7 @@ namespace MelneVex.NewProxyChecker
             // Blocks until every queued entry has signalled its event, so result write-back below
             // only sees finished checks.
             foreach (ManualResetEvent resetEvent in resetEvents)
-            { resetEvent.WaitOne(); }
+            { resetEvent.WaitOne(); resetEvent.Close(); }
             //write back to final list the succeed result - with country code
             foreach (ProxyContainer item in listOfProxiesTMP)
             {
@@ -143,11 +144,16 @@ namespace MelneVex.NewProxyChecker
             }       
         }
 
+        /// <summary>
+        /// An entry that failed the port or address check keeps its reason and is not checked. The
+        /// event is set whatever happens, so performProxyChecking never waits for ever.
+        /// </summary>
         private static void DoWork(object o)
         {
+            int i = (int)o;
             try
             {
-                int i = (int)o;
+                if (!listOfProxiesTMP[i].isToCheck) return;
                 ProxyChecker checkingProxy = new ProxyChecker(listOfProxiesTMP[i].HOST, listOfProxiesTMP[i].port, iProperties.MAIN.CheckProxyTimeout, listOfProxiesTMP[i].isCheckRegion, listOfProxiesTMP[i].userIP);
                 checkingProxy.checkProxy();
                 //--------------write back to list temp
@@ -155,10 +161,11 @@ namespace MelneVex.NewProxyChecker
                 listOfProxiesTMP[i].REScheckResultMSG = checkingProxy.proxyDetail.RESP_statusMessage;
                 listOfProxiesTMP[i].RESDelayTime = checkingProxy.proxyDetail.RESP_DelayTime.ToString();
                 listOfProxiesTMP[i].RESanonLevel = checkingProxy.proxyDetail.RESP_AnonLevel;
-                resetEvents[i].Set();
             }
             catch
-            {}
+            { listOfProxiesTMP[i].isSucceed = false; }
+            finally
+            { resetEvents[i].Set(); }
         }
         //------------------get country of proxy func------------
         public void setTBLofCOuntry(ref DataTable tbl)
