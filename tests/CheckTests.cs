@@ -28,17 +28,18 @@ namespace Tests
             iProperties.MAIN.CheckProxy_TimesToCheck = 2;
             main.tableOfProxy.addNewRow("live", live, "", "", "", "", "", "0", "800", "5", "false", "", "false");
             main.tableOfProxy.addNewRow("dead", "127.0.0.1:1", "", "", "", "", "", "0", "801", "5", "false", "", "false");
+            main.tableOfProxy.addNewRow("bad port", "127.0.0.1:abc", "", "", "", "", "", "0", "802", "5", "false", "", "false");
             main.Show();
             string deadStatus = null;
-            onDialog("MessageBoxForm", f => { deadStatus = main.tableOfProxy.Select("ID='801'")[0]["Status"] + ""; f.DialogResult = DialogResult.Yes; });
+            onDialog("MessageBoxForm", f => { deadStatus = main.tableOfProxy.Select("ID='801'")[0]["Status"] + "" + main.tableOfProxy.Select("ID='802'")[0]["Status"]; f.DialogResult = DialogResult.Yes; });
             click(main, "btnCheck_Click");
             main.Close();
 
-            Assert.Equal("DEAD", deadStatus);
+            Assert.Equal("DEADDEAD", deadStatus); // a port that is no number is not checked, and the check ends
             DataRow checkedRow = StartTests.loadList().Select("ID='800'").Single();
             Assert.Equal(new object[] { "ALIVE", "7", "Anonymous", "US" }, new[] { checkedRow["Status"], checkedRow["ImageNumber"], checkedRow["Proxy Type"], checkedRow["Region"] });
             Assert.IsType<double>(checkedRow["Response Time"]);
-            Assert.Empty(StartTests.loadList().Select("ID='801'"));
+            Assert.Empty(StartTests.loadList().Select("ID='801' or ID='802'"));
         }
 
         [Fact]
@@ -70,10 +71,56 @@ namespace Tests
             rotation.Dispose();
         }
 
+        static void pumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+        }
+
+        [Fact]
+        public void RotationStartsAgainAfterCancelOrStopCheck()
+        {
+            MainFRM main = StartTests.startMain();
+            main.tableOfProxy.addNewRow("live", live, "", "", "", "", "", "0", "800", "5", "false", "", "false");
+            main.tableOfProxy.saveTBLToFile();
+            PRXrotationFRM rotation = new PRXrotationFRM();
+            rotation.Show();
+            System.ComponentModel.BackgroundWorker work = get<System.ComponentModel.BackgroundWorker>(rotation, "bgwMain"), bar = get<System.ComponentModel.BackgroundWorker>(rotation, "bgwProgbar");
+            Label between = get<Label>(rotation, "lbRotateBtween");
+            try
+            {
+                // Cancel in the question about the active proxy stops the run, progress bar included.
+                Proxies.SetProxy(live);
+                onDialog("FRMProxyActivationStatus", f => f.DialogResult = DialogResult.Cancel);
+                click(rotation, "button1_Click");
+                pumpUntil(() => !work.IsBusy && !bar.IsBusy);
+                Assert.False(bar.IsBusy);
+
+                // "Stop Check & Start Rotate" in one run, which then has nothing to rotate, keeps
+                // neither the progress bar going nor the next run from checking.
+                click(rotation, "button1_Click");
+                click(rotation, "lbStopCheckStartRot_Click");
+                pumpUntil(() => !work.IsBusy || between.Text.EndsWith("1 proxies."));
+                if (work.IsBusy) click(rotation, "button2_Click");
+                pumpUntil(() => !work.IsBusy && !bar.IsBusy);
+                Assert.False(bar.IsBusy);
+                click(rotation, "button1_Click");
+                pumpUntil(() => between.Visible && between.Text.EndsWith("1 proxies."));
+                Assert.Equal("Rotate between 1 proxies.", between.Text);
+            }
+            finally
+            {
+                if (work.IsBusy) click(rotation, "button2_Click");
+                pumpUntil(() => !work.IsBusy && !bar.IsBusy);
+                rotation.Close();
+            }
+        }
+
         [Fact]
         public void ConnectivityCheckIsOkWithTheServerUp()
         {
-            Assert.Equal("OK", new generalChecker().checkInternetConnectionToServers());
+            // Repeated checks each get an answer: none keeps a connection to the server.
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("OK", new generalChecker().checkInternetConnectionToServers());
         }
 
         [Fact]

@@ -92,6 +92,7 @@ namespace MelneVex.PRXRotation
             // on a worker that is still busy.
             btnStartProxyRotation.Enabled = false;
             isStopPressed = false;
+            isStopCheckPressed = false;
             progressBar1.Visible = true;
             lbStatus.Text = "";
             lbStatus.Visible = true;
@@ -183,8 +184,8 @@ namespace MelneVex.PRXRotation
                 string strSettFile = Application.StartupPath + @"\prx.bin";
                 sr = File.OpenText(strSettFile);
                 string ccr = sr.ReadToEnd();
-                proxyListWithClosedTag = JALLAREN.CryptorEngine.Decrypt(ccr, true);
                 sr.Close();
+                proxyListWithClosedTag = JALLAREN.CryptorEngine.Decrypt(ccr, true);
             }
             catch (Exception ex)
             {
@@ -282,8 +283,8 @@ namespace MelneVex.PRXRotation
                     return;
                 }
                 bgwMain.ReportProgress(1,"Checking system proxy status...");
-                // A "Yes" answer unsets the system proxy, "Cancel" aborts, and any other answer
-                // continues with the current proxy in place.
+                // A "Yes" answer unsets the system proxy, "Cancel" stops the rotation, and any
+                // other answer continues with the current proxy in place.
                 if (Proxies.GetProxyStatus() == 1)
                 {
                     //there is a proxy, ask user if he want to restore and then restore....
@@ -295,6 +296,7 @@ namespace MelneVex.PRXRotation
                     }
                     else if (result == System.Windows.Forms.DialogResult.Cancel)
                     {
+                        stopRotation();
                         return;
                     }
                 }
@@ -470,7 +472,7 @@ namespace MelneVex.PRXRotation
                 int iii = sleepTimeTotal;//sleeptime
                 // Setting i to -1 lets the loop's i++ wrap to 0, so rotation cycles until
                 // isProxyRotateDone is set. With an empty table the body never runs and rotation
-                // ends at once.
+                // is stopped at once, below.
                 if (i == tblOfOkToRotate.Rows.Count - 1)//if its last proxy, start from 0
                 {
                     i = -1;
@@ -494,6 +496,8 @@ namespace MelneVex.PRXRotation
                 }
 
             }
+            // Only an empty table gets here; the stop also ends the progress bar worker.
+            stopRotation();
         }
 
         private string getSwitchTimeBySecond(int second)
@@ -579,8 +583,8 @@ namespace MelneVex.PRXRotation
 
 
         /// <summary>
-        /// Called from the Stop button on the UI thread and from toolTipManager on the bgwMain
-        /// thread.
+        /// Called on the UI thread from the Stop button and toolTipManager, and on the bgwMain
+        /// thread after Cancel in the question about the active proxy.
         /// </summary>
         private void stopRotation()
         {
@@ -615,12 +619,13 @@ namespace MelneVex.PRXRotation
         }
 
         /// <summary>
-        /// The stop comes first so no rotation starts. The empty code 8 clears the previous tooltip
-        /// text, then the title and icon are set, the new text is sent, and code 3 shows the error
-        /// panel. errorIndex ranges from 1 to 5.
+        /// Runs on the UI thread, called there from bgwMain. The stop comes first so no rotation
+        /// starts. The empty code 8 clears the previous tooltip text, then the title and icon are
+        /// set, the new text is sent, and code 3 shows the error panel. errorIndex ranges from 1 to 5.
         /// </summary>
         private void toolTipManager(int errorIndex)
         {
+            if (InvokeRequired) { Invoke(new Action<int>(toolTipManager), errorIndex); return; }
             string strError = "";
             stopRotation();
             bgwMain.ReportProgress(8, "");
