@@ -54,6 +54,21 @@ namespace Tests
             Assert.Equal(40, iProperties.MAIN.CheckProxyTimeout);
             // FromWeb values are not kept across loads.
             Assert.False(iProperties.FromWeb.IsDownloadOK);
+
+            // A settings file that cannot be read for a moment is left as it is, not written over with the defaults.
+            string part = File.ReadAllText(beside("Properties.bin")).Substring(0, 100);
+            File.WriteAllText(beside("Properties.bin"), part);
+            Assert.Equal(40, iProperties.MAIN.CheckProxyTimeout);
+            Assert.Equal(part, File.ReadAllText(beside("Properties.bin")));
+        }
+
+        [Fact]
+        public void UnreadableListIsKeptBesideTheNewOne()
+        {
+            File.Delete(beside("prx.bin.bak"));
+            File.WriteAllText(beside("prx.bin"), "not a list");
+            Assert.Equal(3, loadList().Rows.Count);
+            Assert.Equal("not a list", File.ReadAllText(beside("prx.bin.bak")));
         }
 
         [Fact]

@@ -69,8 +69,8 @@ namespace MelneVex
                 r = File.OpenText(path);
 
                 String resultText = r.ReadToEnd();
-                tableString = CryptorEngine.Decrypt(resultText, true);
                 r.Close();
+                tableString = CryptorEngine.Decrypt(resultText, true);
             }
             catch
             {
@@ -95,7 +95,10 @@ namespace MelneVex
         {
             // Root folders have ParentFolderID "-1". Their ID and ImageNumber are both 0, 1 and 2,
             // so each gets its special folder icon. copyAndReturnRow relies on these image numbers
-            // to tell a root folder from a sub folder.
+            // to tell a root folder from a sub folder. A list file that could not be loaded is
+            // kept as prx.bin.bak before the new list is saved over it.
+            String path = Application.StartupPath + @"\prx.bin";
+            if (File.Exists(path)) File.Copy(path, path + ".bak", true);
             this.addNewRow("My Proxies", "", "", "", "", "", "", "-1", "0", "0", "", "","true");
             this.addNewRow("Downloads", "", "",  "", "", "", "", "-1", "1", "1", "", "", "true");
             this.addNewRow("Favorites", "", "", "", "", "", "", "-1", "2", "2", "", "", "true");
@@ -573,9 +576,9 @@ namespace MelneVex
 
                 tabletodispaly = this.getTableToDispaly(this.displayNodeIDinGrid);
                 dataGridView1.DataSource = tabletodispaly.DefaultView;
-                // The refresh sorts by ImageNumber descending, while dataGridDisplayData sorts
-                // ascending. The column is text, so the order is by string.
-                dataGridView1.Sort(dataGridView1.Columns["ImageNumber"],System.ComponentModel.ListSortDirection.Descending);
+                // Sorted by ImageNumber ascending, as dataGridDisplayData does. The column is text,
+                // so the order is by string.
+                dataGridView1.Sort(dataGridView1.Columns["ImageNumber"],System.ComponentModel.ListSortDirection.Ascending);
                 dataGridView1.EnableHeadersVisualStyles = false;
                 // "  " is the unnamed image column that getTableToDispaly adds first.
                 dataGridView1.Columns["  "].FillWeight = 50;

@@ -180,7 +180,13 @@ namespace MelneVex
                     // and Tables[0] throws, which also lands in the catch.
                     dt = dS.Tables[0];
                 }
-                catch { whenPropFileNotExit(); return false; }
+                catch
+                {
+                    // A file that cannot be read, even for a moment, is not written over. The
+                    // values read before stay, or the defaults when none were read yet.
+                    if (dt.Columns.Count == 0) { initTblCols(ref dt); initAllPropToTable(ref dt); }
+                    return false;
+                }
                 return true;
             }
 
