@@ -127,7 +127,6 @@ namespace MelneVex
         {
             string s = iProperties.SettingNoRestore.Last20UsedPorxy;
             string[] s1 = s.Split('\n');
-            comp.Items.Clear();
             List<string> names = new List<string>();
             
             foreach (string s2 in s1)
