@@ -157,7 +157,7 @@ namespace MelneVex.NewAdsMNG
         {
             timerOnNoConnction.Stop();
 
-            this.bgworker_doUpdate.RunWorkerAsync();
+            update();
         }
 
         public void stopRefreshTime()
@@ -184,6 +184,7 @@ namespace MelneVex.NewAdsMNG
 
         private void bgworker_doUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) doWhenNoInternetConnection(e.Error.Message);
             if (isWebBrowser)
             {
                 try
@@ -219,7 +220,7 @@ namespace MelneVex.NewAdsMNG
                 if (html != null)
                 {
                     //Remov first chars for \
-                    if (!html.StartsWith("<"))
+                    if (!html.StartsWith("<") && html.Length >= 3)
                     {
                         html = html.Remove(0, 3);
                     }
@@ -243,8 +244,8 @@ namespace MelneVex.NewAdsMNG
                         html = html.Replace("iframe>", "iframe-->");
                     }
                    
-                    wb.Dock = DockStyle.Fill;
-                    wb.DocumentText = html;
+                    // This runs on a worker, so the browser is set on the thread that owns it.
+                    Invoke((MethodInvoker)delegate { wb.Dock = DockStyle.Fill; wb.DocumentText = html; });
                     isWebBrowser = true;
                     isPicBox = false;
                     if (iRefreshRate != 0)
@@ -289,6 +290,7 @@ namespace MelneVex.NewAdsMNG
 
         private void doDefaultURL()
         {
+            if (InvokeRequired) { Invoke(new MethodInvoker(doDefaultURL)); return; }
             try
             {
                 wb.Navigate(iDefaultURL);
@@ -316,7 +318,7 @@ namespace MelneVex.NewAdsMNG
                     if (XMLstr != null)
                     {
                         //Remov first chars for \
-                        if (!XMLstr.StartsWith("<"))
+                        if (!XMLstr.StartsWith("<") && XMLstr.Length >= 3)
                         {
                             XMLstr = XMLstr.Remove(0, 3);
                         }
@@ -444,6 +446,7 @@ namespace MelneVex.NewAdsMNG
 
         private void doWhenNoInternetConnection(string why)
         {
+            if (InvokeRequired) { Invoke(new Action<string>(doWhenNoInternetConnection), why); return; }
             if (iDefaultHTML == String.Empty)
             {
                 if (iDefaultImage == null)
