@@ -7,6 +7,6 @@ if ! command -v mono >/dev/null || ! command -v tinyproxy >/dev/null; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete tinyproxy
 fi
 bash stubs/start.sh
-dotnet build 001_MelneVex/MelneVex.csproj
-cd 001_MelneVex/bin/Debug/net48
+dotnet build MelneVex/MelneVex.csproj
+cd MelneVex/bin/Debug/net48
 MONO_IOMAP=all exec mono MelneVex.exe
