@@ -7,16 +7,16 @@ namespace JALLAREN
 {
     public class CountryChecker
     {
-        private string urlOfProxyList2 = "http://updates.example/Updates/Regions.zip";
+        private string urlOfCountryList = "http://updates.example/Updates/Regions.zip";
         private string countryListFilePath;
         public bool isOkToCheck = false;
         public DataTable tableOfCountry = new DataTable();
-        public CountryChecker(string countyFIle)
+        public CountryChecker(string countryListURL)
         {
             // The table file always sits beside the executable; the constructor argument only sets
             // the download address passed to the dialog.
             countryListFilePath = Application.StartupPath + "\\country.bin";
-            urlOfProxyList2 = countyFIle;
+            urlOfCountryList = countryListURL;
         }
         private bool initTableOfCountry(string listPath)
         {
@@ -76,11 +76,11 @@ namespace JALLAREN
                 // so a trailing empty line does not fail the load.
                 try
                 {
-                    DataRow emailRows = tableOfCountry.NewRow();
-                    emailRows["Down"] = long.Parse(coll[0]);
-                    emailRows["Up"] = long.Parse(coll[1]);
-                    emailRows["Country"] = coll[2];
-                    tableOfCountry.Rows.Add(emailRows);
+                    DataRow countryRow = tableOfCountry.NewRow();
+                    countryRow["Down"] = long.Parse(coll[0]);
+                    countryRow["Up"] = long.Parse(coll[1]);
+                    countryRow["Country"] = coll[2];
+                    tableOfCountry.Rows.Add(countryRow);
                 }
                 catch
                 {
@@ -113,13 +113,13 @@ namespace JALLAREN
         }
         private long IPtoBin(string ip)
         {
-            string[] cole = ip.Split(new char[] { '.' });
-            long a = long.Parse(cole[0]);
-            long b = long.Parse(cole[1]);
-            long c = long.Parse(cole[2]);
-            long d = long.Parse(cole[3]);
-            long vysl = a * 16777216 + b * 65536 + c * 256 + d;
-            return vysl;
+            string[] octets = ip.Split(new char[] { '.' });
+            long a = long.Parse(octets[0]);
+            long b = long.Parse(octets[1]);
+            long c = long.Parse(octets[2]);
+            long d = long.Parse(octets[3]);
+            long ipNumber = a * 16777216 + b * 65536 + c * 256 + d;
+            return ipNumber;
         }
         public bool checkCountryList()
         {
@@ -134,8 +134,8 @@ namespace JALLAREN
                 }
                 else
                 {
-                    //Get countru list....
-                    showDownloadCounryDialog();
+                    //Get country list....
+                    showDownloadCountryDialog();
                     // The file is reloaded whatever the dialog result, so success depends only on
                     // what is on disk afterwards.
                     isOkToCheck = initTableOfCountry(countryListFilePath);
@@ -144,17 +144,17 @@ namespace JALLAREN
             }
             else
             {
-                //Get countru list....
-                showDownloadCounryDialog();
+                //Get country list....
+                showDownloadCountryDialog();
                 isOkToCheck = initTableOfCountry(countryListFilePath);
                 return isOkToCheck;
             }
         }
-        public bool showDownloadCounryDialog()
+        public bool showDownloadCountryDialog()
         {
-            FRM_DownCountryList FRM_DownCountryList = new FRM_DownCountryList(false, urlOfProxyList2, countryListFilePath);
-            FRM_DownCountryList.ShowDialog();
-            if (FRM_DownCountryList.DialogResult != DialogResult.OK)
+            FRM_DownCountryList downloadForm = new FRM_DownCountryList(false, urlOfCountryList, countryListFilePath);
+            downloadForm.ShowDialog();
+            if (downloadForm.DialogResult != DialogResult.OK)
             {
                 return false;
             }

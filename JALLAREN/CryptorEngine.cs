@@ -58,7 +58,7 @@ namespace JALLAREN
             byte[] keyArray;
             //get the byte code of the string
 
-            byte[] toEncryptArray = Convert.FromBase64String(cipherString);
+            byte[] toDecryptArray = Convert.FromBase64String(cipherString);
 
             if (useHashing)
             {
@@ -89,7 +89,7 @@ namespace JALLAREN
 
             ICryptoTransform cTransform = tdes.CreateDecryptor();
             byte[] resultArray = cTransform.TransformFinalBlock(
-                                 toEncryptArray, 0, toEncryptArray.Length);
+                                 toDecryptArray, 0, toDecryptArray.Length);
 
             //Release resources held by TripleDes Encryptor                
             tdes.Clear();
@@ -98,18 +98,18 @@ namespace JALLAREN
             return UTF8Encoding.UTF8.GetString(resultArray);
         }
 
-        public static string Decrypt(string cipherString, bool useHashing, string nk)
+        public static string Decrypt(string cipherString, bool useHashing, string customKey)
         {
             byte[] keyArray;
             //get the byte code of the string
 
-            byte[] toEncryptArray = Convert.FromBase64String(cipherString);
+            byte[] toDecryptArray = Convert.FromBase64String(cipherString);
 
             if (useHashing)
             {
                 //if hashing was used get the hash code with regards to your key
                 MD5CryptoServiceProvider hashmd5 = new MD5CryptoServiceProvider();
-                keyArray = hashmd5.ComputeHash(UTF8Encoding.UTF8.GetBytes(nk));
+                keyArray = hashmd5.ComputeHash(UTF8Encoding.UTF8.GetBytes(customKey));
 
                 //release any resource held by the MD5CryptoServiceProvider
                 hashmd5.Clear();
@@ -117,7 +117,7 @@ namespace JALLAREN
             else
             {
                 //if hashing was not implemented get the byte code of the key
-                keyArray = UTF8Encoding.UTF8.GetBytes(nk);
+                keyArray = UTF8Encoding.UTF8.GetBytes(customKey);
             }
 
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
@@ -134,7 +134,7 @@ namespace JALLAREN
 
             ICryptoTransform cTransform = tdes.CreateDecryptor();
             byte[] resultArray = cTransform.TransformFinalBlock(
-                                 toEncryptArray, 0, toEncryptArray.Length);
+                                 toDecryptArray, 0, toDecryptArray.Length);
 
             //Release resources held by TripleDes Encryptor                
             tdes.Clear();
@@ -143,7 +143,7 @@ namespace JALLAREN
             return UTF8Encoding.UTF8.GetString(resultArray);
         }
 
-        public static string Encrypt(string toEncrypt, bool useHashing, string nk)
+        public static string Encrypt(string toEncrypt, bool useHashing, string customKey)
         {
             byte[] keyArray;
             byte[] toEncryptArray = UTF8Encoding.UTF8.GetBytes(toEncrypt);
@@ -151,14 +151,14 @@ namespace JALLAREN
             if (useHashing)
             {
                 MD5CryptoServiceProvider hashmd5 = new MD5CryptoServiceProvider();
-                keyArray = hashmd5.ComputeHash(UTF8Encoding.UTF8.GetBytes(nk));
+                keyArray = hashmd5.ComputeHash(UTF8Encoding.UTF8.GetBytes(customKey));
 
                 //Release any resource held by the MD5CryptoServiceProvider
 
                 hashmd5.Clear();
             }
             else
-                keyArray = UTF8Encoding.UTF8.GetBytes(nk);
+                keyArray = UTF8Encoding.UTF8.GetBytes(customKey);
 
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
 
@@ -193,33 +193,33 @@ namespace JALLAREN
             des.Key = ASCIIEncoding.ASCII.GetBytes(key);
             des.Mode = CipherMode.CBC;
             des.Padding = PaddingMode.Zeros;
-            ICryptoTransform desdencrypt = des.CreateDecryptor();
-            byte[] RawText = Decoder(input);
+            ICryptoTransform desDecrypt = des.CreateDecryptor();
+            byte[] RawText = Hex2Bin(input);
 
-            byte[] buffer = desdencrypt.TransformFinalBlock(RawText, 0, RawText.Length);
+            byte[] buffer = desDecrypt.TransformFinalBlock(RawText, 0, RawText.Length);
             return (ASCIIEncoding.ASCII.GetString(buffer));
         }
 
-        private static byte[] Decoder(string input)
+        private static byte[] Hex2Bin(string input)
         {
             byte[] result = new byte[input.Length / 2];
-            int cout = 0;
-            string newstring;
+            int count = 0;
+            string hexPair;
 
             for (int i = 0; i < input.Length; i = i + 2)
             {
-                newstring = input.Substring(i, 2);
-                result[cout++] = byte.Parse(newstring, System.Globalization.NumberStyles.AllowHexSpecifier);
+                hexPair = input.Substring(i, 2);
+                result[count++] = byte.Parse(hexPair, System.Globalization.NumberStyles.AllowHexSpecifier);
             }
             return result;
         }
 
-        public static string phpEncrypt(string toDec)
+        public static string phpEncrypt(string toEncrypt)
         {
 
             byte[] keyb = System.Text.ASCIIEncoding.ASCII.GetBytes(key);
             byte[] passb = System.Text.ASCIIEncoding.ASCII.GetBytes(pass);
-            byte[] toDecb = System.Text.ASCIIEncoding.ASCII.GetBytes(toDec);
+            byte[] toEncryptBytes = System.Text.ASCIIEncoding.ASCII.GetBytes(toEncrypt);
 
             byte[] Results = new byte[0];
 
@@ -230,9 +230,9 @@ namespace JALLAREN
             TDESAlgorithm.Mode = CipherMode.CBC;
             TDESAlgorithm.Padding = PaddingMode.Zeros;
 
-            ICryptoTransform TdesDecrypt = TDESAlgorithm.CreateEncryptor();
+            ICryptoTransform TdesEncrypt = TDESAlgorithm.CreateEncryptor();
 
-            Results = TdesDecrypt.TransformFinalBlock(toDecb, 0, toDecb.Length);
+            Results = TdesEncrypt.TransformFinalBlock(toEncryptBytes, 0, toEncryptBytes.Length);
 
             return Bin2Hex(Results);
         }
@@ -251,19 +251,10 @@ namespace JALLAREN
 
         public static string decryptFile(string file)
         {
-            try
-            {
-                StreamReader myStreamReader = File.OpenText(file);
-                string willReturn;
-                string theContents = myStreamReader.ReadToEnd();
-                myStreamReader.Close();
-                willReturn = Decrypt(theContents, true);
-                return willReturn;
-            }
-            catch(Exception e)
-            {
-                throw e;
-            }
+            StreamReader myStreamReader = File.OpenText(file);
+            string theContents = myStreamReader.ReadToEnd();
+            myStreamReader.Close();
+            return Decrypt(theContents, true);
         }
 
     }

@@ -8,15 +8,15 @@ namespace JALLAREN
     public class ProxyChecker
     {
         private static string checkNoProxyURL = "http://checkserver.example/PRX02113/stpsuipg.php";
-        private static string checkToURLa = "http://checkserver.example/PRX02113/stpsCheckerfl/stpsrdet<x>.php";
+        private static string checkViaProxyURL = "http://checkserver.example/PRX02113/stpsCheckerfl/stpsrdet<x>.php";
         public proxyDetails proxyDetail;
         private string userLocalIPaddress = "";
         public int Timeout = 30;
 
-        public ProxyChecker(string address, string port, int timeout, bool checkCounry, string userIPadders)
+        public ProxyChecker(string address, string port, int timeout, bool checkCountry, string userIPaddress)
         {
-            proxyDetail = new proxyDetails(int.Parse(port), address, checkCounry);
-            userLocalIPaddress = userIPadders;
+            proxyDetail = new proxyDetails(int.Parse(port), address, checkCountry);
+            userLocalIPaddress = userIPaddress;
             Timeout = timeout;
         }
 
@@ -25,10 +25,10 @@ namespace JALLAREN
             bool isOK = isPing(proxyDetail.ProxyAddress);
             if (isOK)
             {
-                Random a = new Random(DateTime.Now.Millisecond);
-                int b = a.Next(0, 100);
-                string x1 = checkToURLa.Replace("<x>", b.ToString());
-                sendHTTPRequest(x1, ref proxyDetail, Timeout, userLocalIPaddress);
+                Random random = new Random(DateTime.Now.Millisecond);
+                int pageNumber = random.Next(0, 100);
+                string checkURL = checkViaProxyURL.Replace("<x>", pageNumber.ToString());
+                sendHTTPRequest(checkURL, ref proxyDetail, Timeout, userLocalIPaddress);
             }
             else
             {
@@ -42,8 +42,8 @@ namespace JALLAREN
             System.Net.NetworkInformation.Ping thePing = new System.Net.NetworkInformation.Ping();
             try
             {
-                System.Net.NetworkInformation.PingReply replay = thePing.Send(address, 4000);
-                if (replay.Status == System.Net.NetworkInformation.IPStatus.Success)
+                System.Net.NetworkInformation.PingReply reply = thePing.Send(address, 4000);
+                if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                 {
                     return true;
                 }
@@ -95,7 +95,7 @@ namespace JALLAREN
                 proxyD.RESP_statusMessage = e.Message; 
                 return;
             }
-            HttpWebResponse WebResponse = null;
+            HttpWebResponse response = null;
 
             DateTime Start = new DateTime();
             DateTime End = new DateTime();
@@ -103,24 +103,24 @@ namespace JALLAREN
             try
             {
                 Start = DateTime.Now;
-                WebResponse = (HttpWebResponse)theRequest.GetResponse();
-                End = DateTime.Now;;;
+                response = (HttpWebResponse)theRequest.GetResponse();
+                End = DateTime.Now;
             }catch(WebException webex)
             {
                 End = DateTime.Now;
                 // An error status comes with a response of its own, which is closed below.
-                WebResponse = (HttpWebResponse)webex.Response;
+                response = (HttpWebResponse)webex.Response;
                 try {
-                    WebResponse.Close();
+                    response.Close();
                 }catch{}
-                string x = errorEndler(webex);
-                switch (x)
+                string errorKind = errorHandler(webex);
+                switch (errorKind)
                 {
                     case "FAIL1":
                         proxyD.RESP_isProxySucceed = false;
                         proxyD.RESP_statusMessage = webex.Message;
                         try {
-                            WebResponse.Close();
+                            response.Close();
                         }catch{}
                         return;
                     case "FAIL2":
@@ -145,8 +145,7 @@ namespace JALLAREN
             {
                 StringBuilder sb = new StringBuilder();
                 byte[] buf = new byte[8192];
-                System.IO.Stream resStream = WebResponse.GetResponseStream();
-                string tempString = null;
+                System.IO.Stream resStream = response.GetResponseStream();
                 int count = 0;
 
                 do
@@ -154,8 +153,7 @@ namespace JALLAREN
                     count = resStream.Read(buf, 0, buf.Length);
                     if (count != 0)
                     {
-                        tempString = ASCIIEncoding.ASCII.GetString(buf, 0, count);
-                        sb.Append(tempString);
+                        sb.Append(ASCIIEncoding.ASCII.GetString(buf, 0, count));
                     }
                 }
                 while (count > 0);
@@ -166,14 +164,14 @@ namespace JALLAREN
                 proxyD.RESP_statusMessage = "Failed: Unable to read response";
                 try
                 {
-                    WebResponse.Close();
+                    response.Close();
                 }
                 catch { }
                 return;
             }
             try
             {
-                WebResponse.Close();
+                response.Close();
             }
             catch { }
             proxyD.RESP_statusMessage = "Alive";
@@ -185,19 +183,18 @@ namespace JALLAREN
         {
             try
             {
-                string ret = CryptorEngine.phpDecrypt(encSTR);
-                return ret.Replace("\0", "");
+                return CryptorEngine.phpDecrypt(encSTR).Replace("\0", "");
             }catch{
                 return "";
             }
         }
 
-        private string errorEndler(WebException we)
+        private string errorHandler(WebException we)
         {
-            if (we.Message.ToString().Contains("The remote name could not be resolved")) return "FAIL1";
-            if (we.Message.ToString().Contains("The underlying connection was closed")) return "FAIL1";
-            if (we.Message.ToString().Contains("Unable to connect to the remote server")) return "FAIL1";
-            if (we.Message.ToString().Contains("The operation has timed out")) return "FAIL1";
+            if (we.Message.Contains("The remote name could not be resolved")) return "FAIL1";
+            if (we.Message.Contains("The underlying connection was closed")) return "FAIL1";
+            if (we.Message.Contains("Unable to connect to the remote server")) return "FAIL1";
+            if (we.Message.Contains("The operation has timed out")) return "FAIL1";
             if (we.Message.Contains("The proxy name could not be resolved:")) return "FAIL1";
             return "FAIL2";
         }
@@ -208,9 +205,7 @@ namespace JALLAREN
             if (encSTR.ToLower().Contains("fail")) return encSTR;
             try
             {
-                string ret = CryptorEngine.phpDecrypt(encSTR);
-                string ret2 = ret.Replace("\0", "");
-                return ret2;
+                return CryptorEngine.phpDecrypt(encSTR).Replace("\0", "");
             }catch{
                 return "Error 3321: Failure reading HTML on servers check";
             }
@@ -243,17 +238,17 @@ namespace JALLAREN
             theRequest.ReadWriteTimeout = timeoutSec * 1000;
             theRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0b; Windows NT 5.1; .NET CLR 1.1.4322; .NET CLR 2.0.40607; STPS 3.44)";
             theRequest.KeepAlive = false;
-            HttpWebResponse WebResponse = null;
+            HttpWebResponse response = null;
             try
             {
-                WebResponse = (HttpWebResponse)theRequest.GetResponse();
+                response = (HttpWebResponse)theRequest.GetResponse();
             }
             catch (WebException webex)
             {
-                WebResponse = (HttpWebResponse)webex.Response;
+                response = (HttpWebResponse)webex.Response;
                 try
                 {
-                    WebResponse.Close();
+                    response.Close();
                 }
                 catch { }
                 return "Error 2216: Fail to send request to server error message: " + webex.Message + "\nPlease Report this to us.";
@@ -262,8 +257,7 @@ namespace JALLAREN
             try{
                 StringBuilder sb = new StringBuilder();
                 byte[] buf = new byte[8192];
-                System.IO.Stream resStream = WebResponse.GetResponseStream();
-                string tempString = null;
+                System.IO.Stream resStream = response.GetResponseStream();
                 int count = 0;
 
                 do
@@ -271,8 +265,7 @@ namespace JALLAREN
                     count = resStream.Read(buf, 0, buf.Length);
                     if (count != 0)
                     {
-                        tempString = ASCIIEncoding.ASCII.GetString(buf, 0, count);
-                        sb.Append(tempString);
+                        sb.Append(ASCIIEncoding.ASCII.GetString(buf, 0, count));
                     }
                 }
                 while (count > 0);
@@ -280,14 +273,14 @@ namespace JALLAREN
             }catch{
                 try
                 {
-                    WebResponse.Close();
+                    response.Close();
                 }
                 catch { }
                 return "Error 2216: Fail to read response from server!\nPlease Report this to us.";
             }
             try
             {
-                WebResponse.Close();
+                response.Close();
             }
             catch { }
             return returnedOut;           
@@ -309,11 +302,11 @@ namespace JALLAREN
             public bool isCheckCountry = false;
 
 
-            public proxyDetails(int _port, string _address, bool _isCheckCoutnry)
+            public proxyDetails(int _port, string _address, bool _isCheckCountry)
             {
                 ProxyPort = _port;
                 ProxyAddress = _address;
-                isCheckCountry = _isCheckCoutnry;
+                isCheckCountry = _isCheckCountry;
             }
         }
 }

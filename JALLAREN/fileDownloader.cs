@@ -8,14 +8,14 @@ namespace JALLAREN
     {
         public static void downloadFile(string url, string downloadToFile, int numberOfTry)
         {
-            WebClient soapClient = new WebClient();
+            WebClient webClient = new WebClient();
             bool succeed = false;
             string errorDesc = "";
             for (int i = 0; i < numberOfTry; i++)
 			{
 			    try
                 {
-                    soapClient.DownloadFile(url, downloadToFile);
+                    webClient.DownloadFile(url, downloadToFile);
                     succeed = true;
                     break;
                 }catch(Exception e)
@@ -28,24 +28,21 @@ namespace JALLAREN
 
         public static XmlDocument downNdecryptFile(string url,int numOfTry)
         {
-            string x1 = System.IO.Path.GetTempFileName();
-            string x2 = System.IO.Path.GetTempFileName();
+            string zippedFile = System.IO.Path.GetTempFileName();
+            string unzippedFile = System.IO.Path.GetTempFileName();
             try
             {
-                downloadFile(url, x1, numOfTry);
-                if (!fileZipper.unzipFile(x1, x2)) throw new Exception("Fail to unzip " + url);
-                string x3 = CryptorEngine.decryptFile(x2);
-                XmlDocument returnX = new XmlDocument();
-                returnX.LoadXml(x3);
-                return returnX;
-            }catch(Exception e)
-            {
-                throw e;
+                downloadFile(url, zippedFile, numOfTry);
+                if (!fileZipper.unzipFile(zippedFile, unzippedFile)) throw new Exception("Fail to unzip " + url);
+                string xmlText = CryptorEngine.decryptFile(unzippedFile);
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.LoadXml(xmlText);
+                return xmlDoc;
             }
             finally
             {
-                System.IO.File.Delete(x1);
-                System.IO.File.Delete(x2);
+                System.IO.File.Delete(zippedFile);
+                System.IO.File.Delete(unzippedFile);
             }
         }
     }

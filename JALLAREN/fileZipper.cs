@@ -13,19 +13,18 @@ namespace JALLAREN
             System.IO.FileStream FileStreamAfterDecompression = null;
             try
             {
-                byte[] quartetBuffer;
+                byte[] lengthBuffer;
                 FileStreamToUnzip = new System.IO.FileStream(fileNameToUnzip, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
 
                 GZipStream zipStream = new GZipStream(FileStreamToUnzip, CompressionMode.Decompress, true);
-                quartetBuffer = new byte[4];
-                FileStreamToUnzip.Position = (int)FileStreamToUnzip.Length - 4;
-                FileStreamToUnzip.Read(quartetBuffer, 0, 4);
+                lengthBuffer = new byte[4];
+                FileStreamToUnzip.Position = FileStreamToUnzip.Length - 4;
+                FileStreamToUnzip.Read(lengthBuffer, 0, 4);
                 FileStreamToUnzip.Position = 0;
-                int CompLength = BitConverter.ToInt32(quartetBuffer, 0);
-                byte[] bufferTOsaveUnZippedFile = new byte[CompLength + 100];
+                int unzippedLength = BitConverter.ToInt32(lengthBuffer, 0);
+                byte[] bufferTOsaveUnZippedFile = new byte[unzippedLength + 100];
 
                 int totalCount = 0;
-                int bytesRead = 0;
 
                 while (true)
                 {
@@ -33,11 +32,10 @@ namespace JALLAREN
                     int readCount = zipStream.Read(bufferTOsaveUnZippedFile, totalCount, 100);
                     if (readCount == 0) break;
                     totalCount = totalCount + readCount;
-                    bytesRead = bytesRead + readCount;
                     
                 }
                 FileStreamAfterDecompression = new System.IO.FileStream(fileNameToSaveUnZip, System.IO.FileMode.Create);
-                FileStreamAfterDecompression.Write(bufferTOsaveUnZippedFile, 0, bytesRead);
+                FileStreamAfterDecompression.Write(bufferTOsaveUnZippedFile, 0, totalCount);
                 zipStream.Close();
 
                 

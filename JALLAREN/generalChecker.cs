@@ -10,10 +10,10 @@ namespace JALLAREN
         /// </summary>
         public string checkInternetConnectionToServers()
         {
-            string adres = "http://connectivity.example/documents/ok.html";
+            string address = "http://connectivity.example/documents/ok.html";
             try
             {
-                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(adres);
+                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(address);
                 // Ten seconds, so an unreachable server does not block the caller indefinitely.
                 request.Timeout = 10 * 1000;
                 request.Credentials = CredentialCache.DefaultNetworkCredentials;

@@ -1,5 +1,3 @@
-using MelneVex.settingfrm;
-
 namespace MelneVex.SettingFRM
 {
     partial class ProxyCheckFRM
@@ -28,7 +26,7 @@ namespace MelneVex.SettingFRM
             this.button2 = new System.Windows.Forms.Button();
             this.label4 = new System.Windows.Forms.Label();
             this.pictureBox12 = new System.Windows.Forms.PictureBox();
-            this.lblblb = new System.Windows.Forms.Label();
+            this.lbMaxTimeout = new System.Windows.Forms.Label();
             this.settingFRMheader1 = new settingFRMheader();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbTimesToCheck)).BeginInit();
@@ -164,16 +162,16 @@ namespace MelneVex.SettingFRM
             this.pictureBox12.TabIndex = 49;
             this.pictureBox12.TabStop = false;
             // 
-            // lblblb
+            // lbMaxTimeout
             // 
-            this.lblblb.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblblb.AutoSize = true;
-            this.lblblb.Location = new System.Drawing.Point(370, 123);
-            this.lblblb.Name = "lblblb";
-            this.lblblb.Size = new System.Drawing.Size(19, 13);
-            this.lblblb.TabIndex = 60;
-            this.lblblb.Text = "60";
-            this.lblblb.Click += new System.EventHandler(this.lblblb_Click);
+            this.lbMaxTimeout.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbMaxTimeout.AutoSize = true;
+            this.lbMaxTimeout.Location = new System.Drawing.Point(370, 123);
+            this.lbMaxTimeout.Name = "lbMaxTimeout";
+            this.lbMaxTimeout.Size = new System.Drawing.Size(19, 13);
+            this.lbMaxTimeout.TabIndex = 60;
+            this.lbMaxTimeout.Text = "60";
+            this.lbMaxTimeout.Click += new System.EventHandler(this.lbMaxTimeout_Click);
             // 
             // settingFRMheader1
             // 
@@ -190,7 +188,7 @@ namespace MelneVex.SettingFRM
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(392, 209);
             this.Controls.Add(this.label7);
-            this.Controls.Add(this.lblblb);
+            this.Controls.Add(this.lbMaxTimeout);
             this.Controls.Add(this.tbTimeout);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.tbTimesToCheck);
@@ -230,6 +228,6 @@ namespace MelneVex.SettingFRM
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.PictureBox pictureBox12;
         private settingFRMheader settingFRMheader1;
-        private System.Windows.Forms.Label lblblb;
+        private System.Windows.Forms.Label lbMaxTimeout;
     }
 }

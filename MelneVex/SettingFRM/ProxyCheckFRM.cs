@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using JALLAREN;
 
 using iProperties=MelneVex.iProperties;
-using MelneVex.settingfrm;
 
 namespace MelneVex.SettingFRM
 {
@@ -51,11 +50,11 @@ namespace MelneVex.SettingFRM
         private void button2_Click(object sender, EventArgs e)
         {
           CountryChecker countryChecker = new CountryChecker(iProperties.URL.STPSRegionsFile);
-            countryChecker.showDownloadCounryDialog();
+            countryChecker.showDownloadCountryDialog();
 
         }
 
-        private void lblblb_Click(object sender, EventArgs e)
+        private void lbMaxTimeout_Click(object sender, EventArgs e)
         {
 
         }

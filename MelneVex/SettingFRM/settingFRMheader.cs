@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace MelneVex.settingfrm
+namespace MelneVex.SettingFRM
 {
     /// <summary>
     /// Title strip of a settings page.
