@@ -85,31 +85,31 @@ namespace Tests
             PRXrotationFRM rotation = new PRXrotationFRM();
             rotation.Show();
             System.ComponentModel.BackgroundWorker work = get<System.ComponentModel.BackgroundWorker>(rotation, "bgwMain"), bar = get<System.ComponentModel.BackgroundWorker>(rotation, "bgwProgbar");
-            Label between = get<Label>(rotation, "lbRotateBtween");
+            Label between = get<Label>(rotation, "lbRotateBetween");
             try
             {
                 // Cancel in the question about the active proxy stops the run, progress bar included.
                 Proxies.SetProxy(live);
                 onDialog("FRMProxyActivationStatus", f => f.DialogResult = DialogResult.Cancel);
-                click(rotation, "button1_Click");
+                click(rotation, "btnStartProxyRotation_Click");
                 pumpUntil(() => !work.IsBusy && !bar.IsBusy);
                 Assert.False(bar.IsBusy);
 
                 // "Stop Check & Start Rotate" in one run, which then has nothing to rotate, keeps
                 // neither the progress bar going nor the next run from checking.
-                click(rotation, "button1_Click");
+                click(rotation, "btnStartProxyRotation_Click");
                 click(rotation, "lbStopCheckStartRot_Click");
                 pumpUntil(() => !work.IsBusy || between.Text.EndsWith("1 proxies."));
-                if (work.IsBusy) click(rotation, "button2_Click");
+                if (work.IsBusy) click(rotation, "btnStopRot_Click");
                 pumpUntil(() => !work.IsBusy && !bar.IsBusy);
                 Assert.False(bar.IsBusy);
-                click(rotation, "button1_Click");
+                click(rotation, "btnStartProxyRotation_Click");
                 pumpUntil(() => between.Visible && between.Text.EndsWith("1 proxies."));
                 Assert.Equal("Rotate between 1 proxies.", between.Text);
             }
             finally
             {
-                if (work.IsBusy) click(rotation, "button2_Click");
+                if (work.IsBusy) click(rotation, "btnStopRot_Click");
                 pumpUntil(() => !work.IsBusy && !bar.IsBusy);
                 rotation.Close();
             }

@@ -31,8 +31,8 @@ namespace MelneVex.PRXRotation
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PRXrotationFRM));
             this.btnStartProxyRotation = new System.Windows.Forms.Button();
-            this.btnStopROt = new System.Windows.Forms.Button();
-            this.btnCancle = new System.Windows.Forms.Button();
+            this.btnStopRot = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.panel1 = new System.Windows.Forms.Panel();
             this.bgwProgbar = new System.ComponentModel.BackgroundWorker();
@@ -43,7 +43,7 @@ namespace MelneVex.PRXRotation
             this.lbErrorHere = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.lbTimeToSwitch = new System.Windows.Forms.Label();
-            this.lbRotateBtween = new System.Windows.Forms.Label();
+            this.lbRotateBetween = new System.Windows.Forms.Label();
             this.lbStopCheckStartRot = new System.Windows.Forms.Label();
             this.lbSwitchNow = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -61,28 +61,28 @@ namespace MelneVex.PRXRotation
             this.btnStartProxyRotation.TabIndex = 1;
             this.btnStartProxyRotation.Text = "Start Proxy Rotation";
             this.btnStartProxyRotation.UseVisualStyleBackColor = true;
-            this.btnStartProxyRotation.Click += new System.EventHandler(this.button1_Click);
+            this.btnStartProxyRotation.Click += new System.EventHandler(this.btnStartProxyRotation_Click);
             // 
-            // btnStopROt
+            // btnStopRot
             // 
-            this.btnStopROt.Enabled = false;
-            this.btnStopROt.Location = new System.Drawing.Point(225, 7);
-            this.btnStopROt.Name = "btnStopROt";
-            this.btnStopROt.Size = new System.Drawing.Size(109, 23);
-            this.btnStopROt.TabIndex = 2;
-            this.btnStopROt.Text = "Stop Proxy Rotation";
-            this.btnStopROt.UseVisualStyleBackColor = true;
-            this.btnStopROt.Click += new System.EventHandler(this.button2_Click);
+            this.btnStopRot.Enabled = false;
+            this.btnStopRot.Location = new System.Drawing.Point(225, 7);
+            this.btnStopRot.Name = "btnStopRot";
+            this.btnStopRot.Size = new System.Drawing.Size(109, 23);
+            this.btnStopRot.TabIndex = 2;
+            this.btnStopRot.Text = "Stop Proxy Rotation";
+            this.btnStopRot.UseVisualStyleBackColor = true;
+            this.btnStopRot.Click += new System.EventHandler(this.btnStopRot_Click);
             // 
-            // btnCancle
+            // btnCancel
             // 
-            this.btnCancle.Location = new System.Drawing.Point(340, 7);
-            this.btnCancle.Name = "btnCancle";
-            this.btnCancle.Size = new System.Drawing.Size(66, 23);
-            this.btnCancle.TabIndex = 3;
-            this.btnCancle.Text = "Close";
-            this.btnCancle.UseVisualStyleBackColor = true;
-            this.btnCancle.Click += new System.EventHandler(this.btnCancle_Click);
+            this.btnCancel.Location = new System.Drawing.Point(340, 7);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(66, 23);
+            this.btnCancel.TabIndex = 3;
+            this.btnCancel.Text = "Close";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // progressBar1
             // 
@@ -96,9 +96,9 @@ namespace MelneVex.PRXRotation
             // panel1
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.btnCancle);
+            this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Controls.Add(this.btnStartProxyRotation);
-            this.panel1.Controls.Add(this.btnStopROt);
+            this.panel1.Controls.Add(this.btnStopRot);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(0, 180);
             this.panel1.Name = "panel1";
@@ -183,15 +183,15 @@ namespace MelneVex.PRXRotation
             this.lbTimeToSwitch.Text = "-";
             this.lbTimeToSwitch.Visible = false;
             // 
-            // lbRotateBtween
+            // lbRotateBetween
             // 
-            this.lbRotateBtween.AutoSize = true;
-            this.lbRotateBtween.Location = new System.Drawing.Point(65, 149);
-            this.lbRotateBtween.Name = "lbRotateBtween";
-            this.lbRotateBtween.Size = new System.Drawing.Size(10, 13);
-            this.lbRotateBtween.TabIndex = 13;
-            this.lbRotateBtween.Text = "-";
-            this.lbRotateBtween.Visible = false;
+            this.lbRotateBetween.AutoSize = true;
+            this.lbRotateBetween.Location = new System.Drawing.Point(65, 149);
+            this.lbRotateBetween.Name = "lbRotateBetween";
+            this.lbRotateBetween.Size = new System.Drawing.Size(10, 13);
+            this.lbRotateBetween.TabIndex = 13;
+            this.lbRotateBetween.Text = "-";
+            this.lbRotateBetween.Visible = false;
             // 
             // lbStopCheckStartRot
             // 
@@ -219,7 +219,7 @@ namespace MelneVex.PRXRotation
             this.lbSwitchNow.TabIndex = 15;
             this.lbSwitchNow.Text = "Switch now";
             this.lbSwitchNow.Visible = false;
-            this.lbSwitchNow.Click += new System.EventHandler(this.label1_Click);
+            this.lbSwitchNow.Click += new System.EventHandler(this.lbSwitchNow_Click);
             // 
             // pictureBox1
             // 
@@ -255,7 +255,7 @@ namespace MelneVex.PRXRotation
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.lbSwitchNow);
             this.Controls.Add(this.lbStopCheckStartRot);
-            this.Controls.Add(this.lbRotateBtween);
+            this.Controls.Add(this.lbRotateBetween);
             this.Controls.Add(this.lbErrorHere);
             this.Controls.Add(this.lbTimeToSwitch);
             this.Controls.Add(this.pbError);
@@ -284,8 +284,8 @@ namespace MelneVex.PRXRotation
         #endregion
 
         private System.Windows.Forms.Button btnStartProxyRotation;
-        private System.Windows.Forms.Button btnStopROt;
-        private System.Windows.Forms.Button btnCancle;
+        private System.Windows.Forms.Button btnStopRot;
+        private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Panel panel1;
         private MelneVex.Controls.Topbar topbar1;
@@ -297,7 +297,7 @@ namespace MelneVex.PRXRotation
         private System.Windows.Forms.Label lbErrorHere;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label lbTimeToSwitch;
-        private System.Windows.Forms.Label lbRotateBtween;
+        private System.Windows.Forms.Label lbRotateBetween;
         private System.Windows.Forms.Label lbStopCheckStartRot;
         private System.Windows.Forms.Label lbSwitchNow;
         private System.Windows.Forms.PictureBox pictureBox1;

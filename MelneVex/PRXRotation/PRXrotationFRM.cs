@@ -63,7 +63,7 @@ namespace MelneVex.PRXRotation
         }
 
         
-        private void btnCancle_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             // Closing triggers FormClosing, which unsets the system proxy.
             this.Close();
@@ -71,7 +71,7 @@ namespace MelneVex.PRXRotation
 
         private void PRXrotationFRM_FormClosing(object sender, FormClosingEventArgs e)
         {
-            jobCOmplitedAction();
+            jobCompletedAction();
         }
 
         #region Private Functions
@@ -86,7 +86,7 @@ namespace MelneVex.PRXRotation
             dt.Columns.Add("Status");
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStartProxyRotation_Click(object sender, EventArgs e)
         {
             // Start stays disabled until bgwMain_RunWorkerCompleted, since RunWorkerAsync throws
             // on a worker that is still busy.
@@ -98,7 +98,7 @@ namespace MelneVex.PRXRotation
             lbStatus.Visible = true;
             isProxyRotateDone = false;
             lbTimeToSwitch.Visible = false;
-            btnStopROt.Enabled = true;
+            btnStopRot.Enabled = true;
             lbError.Visible = false;
             pbError.Visible = false;
             lbErrorHere.Visible = false;
@@ -108,7 +108,7 @@ namespace MelneVex.PRXRotation
             bgwMain.RunWorkerAsync();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnStopRot_Click(object sender, EventArgs e)
         {
             isStopPressed = true;
             stopRotation();
@@ -152,8 +152,8 @@ namespace MelneVex.PRXRotation
                 }
                 try
                 {
-                    int aa = int.Parse(splitAddress[1].Trim());
-                    if (!(aa >= 0 && aa <= 65535)) continue;
+                    int port = int.Parse(splitAddress[1].Trim());
+                    if (!(port >= 0 && port <= 65535)) continue;
                     
 
                 }
@@ -177,20 +177,11 @@ namespace MelneVex.PRXRotation
         /// </summary>
         private System.Data.DataTable loadprxTableFromFile()
         {
-            StreamReader sr;
-            string proxyListWithClosedTag;
-            try
-            {
-                string strSettFile = Application.StartupPath + @"\prx.bin";
-                sr = File.OpenText(strSettFile);
-                string ccr = sr.ReadToEnd();
-                sr.Close();
-                proxyListWithClosedTag = JALLAREN.CryptorEngine.Decrypt(ccr, true);
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
+            string proxyListFile = Application.StartupPath + @"\prx.bin";
+            StreamReader sr = File.OpenText(proxyListFile);
+            string encryptedList = sr.ReadToEnd();
+            sr.Close();
+            string proxyListWithClosedTag = JALLAREN.CryptorEngine.Decrypt(encryptedList, true);
 
 
 
@@ -232,16 +223,16 @@ namespace MelneVex.PRXRotation
         /// </summary>
         private string getFilterProxyString()
         {
-            string ss = "";
+            string filter = "";
 
             if (iProperties.MAIN.ProxyRotationIsOnlineCheck)
             {
-                ss = "IsFolder='False' and IsAdvance='False'";
+                filter = "IsFolder='False' and IsAdvance='False'";
             }
             else {
-                ss = "IsFolder='False' and IsAdvance='False' and Status='ALIVE'";
+                filter = "IsFolder='False' and IsAdvance='False' and Status='ALIVE'";
             }
-            return ss;
+            return filter;
         }
         /// <summary>
         /// Runs on the bgwMain thread. Each failure path goes through toolTipManager, which stops
@@ -362,13 +353,13 @@ namespace MelneVex.PRXRotation
             {
                 if (!isStopCheckPressed)
                 {
-                    ProxyContainer PRXContainer1 = new ProxyContainer();
-                    PRXContainer1.isCheckRegion = false; 
-                    PRXContainer1.userIP = userIP;
+                    ProxyContainer batchContainer = new ProxyContainer();
+                    batchContainer.isCheckRegion = false; 
+                    batchContainer.userIP = userIP;
                     //massive pop
                     for (int i = 0; i < 62; i++)
                     {
-                        PRXContainer1.addPRXtolist(tblToCheck.Rows[iCount]["IP"].ToString().Trim(), tblToCheck.Rows[iCount]["Port"].ToString().Trim(), "", userIP);
+                        batchContainer.addPRXtolist(tblToCheck.Rows[iCount]["IP"].ToString().Trim(), tblToCheck.Rows[iCount]["Port"].ToString().Trim(), "", userIP);
                         iCount++;
                     }
                     // A stop during batch filling or checking returns here, and doMyWork then
@@ -377,14 +368,12 @@ namespace MelneVex.PRXRotation
                     // stopRotation reads this flag to pick its status message and to decide
                     // whether to call CancelAsync.
                     isCheckingProxyNow = true;
-                    PRXContainer1.performProxyChecking();
+                    batchContainer.performProxyChecking();
                     isCheckingProxyNow = false;
 
                     if (isStopPressed) return;
-                    foreach (ProxyContainer p in PRXContainer1.listOfProxiesResult)
+                    foreach (ProxyContainer PRX in batchContainer.listOfProxiesResult)
                     {
-
-                        ProxyContainer PRX = p;
                         if (PRX.isSucceed)
                         {
                            
@@ -417,24 +406,22 @@ namespace MelneVex.PRXRotation
             // batches already checked.
             if (!isStopCheckPressed)
             {
-                ProxyContainer PRXContainerr = new ProxyContainer();
-                PRXContainerr.isCheckRegion = false;
-                PRXContainerr.userIP = userIP;
+                ProxyContainer remainContainer = new ProxyContainer();
+                remainContainer.isCheckRegion = false;
+                remainContainer.userIP = userIP;
                 //POP remain proxies
                 for (; iCount < tblToCheck.Rows.Count; iCount++)
                 {
-                    PRXContainerr.addPRXtolist(tblToCheck.Rows[iCount]["IP"].ToString().Trim(), tblToCheck.Rows[iCount]["Port"].ToString().Trim(), "", userIP);
+                    remainContainer.addPRXtolist(tblToCheck.Rows[iCount]["IP"].ToString().Trim(), tblToCheck.Rows[iCount]["Port"].ToString().Trim(), "", userIP);
                 }
                 if (isStopPressed) return;
                 isCheckingProxyNow = true;
-                PRXContainerr.performProxyChecking();
+                remainContainer.performProxyChecking();
                 isCheckingProxyNow = false;
 
                 if (isStopPressed) return;
-                foreach (ProxyContainer p in PRXContainerr.listOfProxiesResult)
+                foreach (ProxyContainer PRX in remainContainer.listOfProxiesResult)
                 {
-
-                    ProxyContainer PRX = p;
                     if (PRX.isSucceed)
                     {
 
@@ -469,7 +456,7 @@ namespace MelneVex.PRXRotation
                 Proxies.SetProxy(tblOfOkToRotate.Rows[i]["IP"].ToString().Trim() + ":" + tblOfOkToRotate.Rows[i]["Port"].ToString().Trim());
                 bgwMain.ReportProgress(1, "Proxy "+tblOfOkToRotate.Rows[i]["IP"].ToString().Trim()+":"+tblOfOkToRotate.Rows[i]["Port"].ToString().Trim()+" is now active.");
                 // now sleep the time
-                int iii = sleepTimeTotal;//sleeptime
+                int secondsLeft = sleepTimeTotal;
                 // Setting i to -1 lets the loop's i++ wrap to 0, so rotation cycles until
                 // isProxyRotateDone is set. With an empty table the body never runs and rotation
                 // is stopped at once, below.
@@ -477,13 +464,13 @@ namespace MelneVex.PRXRotation
                 {
                     i = -1;
                 }
-                // iii is decremented before it is shown, so with 300 seconds the first display is
-                // 4:59. A "Switch now" click ends only this wait, not the rotation.
-                while (iii != 0 && !isProxyRotateDone && !isSwitchProxyNow)
+                // secondsLeft is decremented before it is shown, so with 300 seconds the first
+                // display is 4:59. A "Switch now" click ends only this wait, not the rotation.
+                while (secondsLeft != 0 && !isProxyRotateDone && !isSwitchProxyNow)
                 {
                     
-                    iii--;
-                    bgwMain.ReportProgress(2, getSwitchTimeBySecond(iii));
+                    secondsLeft--;
+                    bgwMain.ReportProgress(2, getSwitchTimeBySecond(secondsLeft));
                     System.Threading.Thread.Sleep(1000);
                 }
 
@@ -537,8 +524,8 @@ namespace MelneVex.PRXRotation
                     pbError.Visible = true;
                     break;
                 case 4:
-                    lbRotateBtween.Visible = true;
-                    lbRotateBtween.Text = e.UserState.ToString();
+                    lbRotateBetween.Visible = true;
+                    lbRotateBetween.Text = e.UserState.ToString();
                     lbStopCheckStartRot.Visible = false;
                     break;
                 case 5:
@@ -561,8 +548,8 @@ namespace MelneVex.PRXRotation
                     lbTimeToSwitch.Visible = false;
                     lbSwitchNow.Visible = false;
                     lbStopCheckStartRot.Visible = false;
-                    btnStopROt.Enabled = false;
-                    lbRotateBtween.Visible = false;
+                    btnStopRot.Enabled = false;
+                    lbRotateBetween.Visible = false;
                     break;
                 case 8:
                     //error occured
@@ -604,16 +591,16 @@ namespace MelneVex.PRXRotation
         /// Runs on form closing, so the system proxy is unset and the workers' loops end when the
         /// window closes.
         /// </summary>
-        private void jobCOmplitedAction()
+        private void jobCompletedAction()
         {
             isProxyRotateDone = true;
             this.progressBar1.Visible = false;
             lbTimeToSwitch.Visible = false;
             lbSwitchNow.Visible = false;
             lbStopCheckStartRot.Visible = false;
-            btnStopROt.Enabled = false;
+            btnStopRot.Enabled = false;
             Proxies.UnsetProxy();
-            lbRotateBtween.Visible = false;
+            lbRotateBetween.Visible = false;
             btnStartProxyRotation.Enabled = true;
             lbStatus.Visible = false;
         }
@@ -682,7 +669,7 @@ namespace MelneVex.PRXRotation
             bgwMain.ReportProgress(6);
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void lbSwitchNow_Click(object sender, EventArgs e)
         {
             // Ends only the current countdown in PerformRotation; the loop then activates the next
             // proxy.
