@@ -19,7 +19,7 @@ namespace MelneVex
         
         private bool _TimerEdit = false;
 
-        #region initializtion
+        #region initialization
         /// <summary>
         /// Must run before any other member, since every handler reads tableOfProxy and the
         /// ImageList comes from the same object.
@@ -70,9 +70,9 @@ namespace MelneVex
         /// </summary>
         private void dataTreeView1_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            DataTreeNode tempNOde = (DataTreeNode)e.Node;
+            DataTreeNode tempNode = (DataTreeNode)e.Node;
 
-            if (tempNOde.nodeID == "0" ||tempNOde.nodeID == "1" || tempNOde.nodeID == "2")
+            if (tempNode.nodeID == "0" ||tempNode.nodeID == "1" || tempNode.nodeID == "2")
             {
                 e.CancelEdit = true;
             }
@@ -159,10 +159,10 @@ namespace MelneVex
         private void dataTreeView1_NodeMouseDoubleClick_1(object sender, TreeNodeMouseClickEventArgs e)
         {
 
-            DataTreeNode tempNOde = (DataTreeNode)this.SelectedNode;
-            if (tempNOde != null)
+            DataTreeNode tempNode = (DataTreeNode)this.SelectedNode;
+            if (tempNode != null)
             {
-                tableOfProxy.dataGridDisplayData(tempNOde.nodeID, tempNOde.FullPath);
+                tableOfProxy.dataGridDisplayData(tempNode.nodeID, tempNode.FullPath);
             }
         }
 
@@ -173,28 +173,28 @@ namespace MelneVex
         /// </summary>
         private void dataTreeView1_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            DataTreeNode ColorTreeNode;
+            DataTreeNode editedNode;
                 if (e.Label != null && e.Label.Trim().Length > 0)
                 {
-                    ColorTreeNode = (DataTreeNode)e.Node;
-                    string newName = tableOfProxy.suggestNodeName(e.Label, ColorTreeNode.parentID, true, ColorTreeNode.nodeID);
+                    editedNode = (DataTreeNode)e.Node;
+                    string newName = tableOfProxy.suggestNodeName(e.Label, editedNode.parentID, true, editedNode.nodeID);
 
-                    changeNodeLabel(ColorTreeNode.nodeID, newName);
-                    tableOfProxy.changeRowName(ColorTreeNode.nodeID, newName);
+                    changeNodeLabel(editedNode.nodeID, newName);
+                    tableOfProxy.changeRowName(editedNode.nodeID, newName);
                     e.CancelEdit = true;
                 }
                 else
                 {
 
-                    ColorTreeNode = (DataTreeNode)e.Node;
+                    editedNode = (DataTreeNode)e.Node;
                     // Setting the count to itself puts the " (n)" suffix back after an empty or
                     // cancelled edit.
-                    ColorTreeNode.amountOfProxy = ColorTreeNode.amountOfProxy;
+                    editedNode.amountOfProxy = editedNode.amountOfProxy;
                     e.CancelEdit = true;
                 }
             tableOfProxy.updateDataGrid(this);
         }
-        #endregion initializtion
+        #endregion initialization
 
         #region basic functions
 
@@ -203,9 +203,9 @@ namespace MelneVex
         public void initTopology(string nodeIDtoSelect)
         {
             Nodes.Clear();
-            createView2(nodeIDtoSelect);
+            createView(nodeIDtoSelect);
         }
-        private void createView2(string nodeIDtoSelect)
+        private void createView(string nodeIDtoSelect)
         {
             // Only folders with ParentFolderID '-1' become roots. All other rows are reached by
             // recursion from these.
@@ -214,11 +214,11 @@ namespace MelneVex
             for (int i = 0; i < currFolderRows.Length; i++)
             {
                 DataTreeNode dtn = new DataTreeNode(currFolderRows[i]["Name"].ToString(), currFolderRows[i]["ID"].ToString(), currFolderRows[i]["ParentFolderID"].ToString(), currFolderRows[i]["ImageNumber"].ToString(), "");
-                initTopology2(dtn);
+                addChildFolders(dtn);
                 Nodes.Add(dtn);
 
             }
-            SelectedNode = (TreeNode)getNodeByNodeID(nodeIDtoSelect);
+            SelectedNode = getNodeByNodeID(nodeIDtoSelect);
             Focus();
         }
 
@@ -227,27 +227,27 @@ namespace MelneVex
         /// any depth. Example: 2 own entries and subfolders holding 3 and 0 give "5". A folder with
         /// no subfolders gets only its own count.
         /// </summary>
-        public int  initTopology2(DataTreeNode parent)
+        public int addChildFolders(DataTreeNode parent)
         {
-            DataRow[] PRXRows = tableOfProxy.Select("ParentFolderID='" + parent.nodeID + "' and IsFolder='false'");
+            DataRow[] proxyRows = tableOfProxy.Select("ParentFolderID='" + parent.nodeID + "' and IsFolder='false'");
             DataRow[] currFolderRows = tableOfProxy.Select("ParentFolderID='" + parent.nodeID + "' and IsFolder='true'");
 
-            int currctPRX = PRXRows.Length;
+            int proxyCount = proxyRows.Length;
 
             if (currFolderRows.Length == 0)
             {
-                parent.amountOfProxy = currctPRX.ToString();
-                return currctPRX ;
+                parent.amountOfProxy = proxyCount.ToString();
+                return proxyCount;
             }
 
             for (int i = 0; i < currFolderRows.Length; i++)
             {
-                DataTreeNode dtnc = new DataTreeNode(currFolderRows[i]["Name"].ToString(), currFolderRows[i]["ID"].ToString(), currFolderRows[i]["ParentFolderID"].ToString(), currFolderRows[i]["ImageNumber"].ToString(), "");
-                parent.Nodes.Add(dtnc);
-                currctPRX += initTopology2(dtnc);
-                parent.amountOfProxy = currctPRX.ToString();
+                DataTreeNode childNode = new DataTreeNode(currFolderRows[i]["Name"].ToString(), currFolderRows[i]["ID"].ToString(), currFolderRows[i]["ParentFolderID"].ToString(), currFolderRows[i]["ImageNumber"].ToString(), "");
+                parent.Nodes.Add(childNode);
+                proxyCount += addChildFolders(childNode);
+                parent.amountOfProxy = proxyCount.ToString();
             }
-                return currctPRX;
+                return proxyCount;
         }
 
         /// <summary>
@@ -262,8 +262,8 @@ namespace MelneVex
                 DataTreeNode tn  =  getNodeByNodeID(parentNode);
                 // Find searches by Name, which is set to the ID, and the true argument makes it
                 // look through every level.
-                TreeNode[] tn2 = tn.Nodes.Find(idToCheck, true);
-                if (tn2.Length > 0)
+                TreeNode[] found = tn.Nodes.Find(idToCheck, true);
+                if (found.Length > 0)
                 {
                     return true; 
                 }
@@ -288,9 +288,9 @@ namespace MelneVex
         #region handling nodes functions
         private void changeNodeLabel(string nodeID, string newName)
         {
-            DataTreeNode ntc = getNodeByNodeID(nodeID);
-            ntc.TextLable = newName;
-            ntc.amountOfProxy = ntc.amountOfProxy;
+            DataTreeNode node = getNodeByNodeID(nodeID);
+            node.TextLable = newName;
+            node.amountOfProxy = node.amountOfProxy;
         }
         /// <summary>
         /// IDs "-1", "0", "1" and "2" are never deleted. Folders that are not empty need a Yes
@@ -313,9 +313,9 @@ namespace MelneVex
                     // every node object.
                     DataTreeNode nodeToShowAfter = getNodeByNodeID(nodeToDelete.parentID);
 
-                    DataRow[] childes = tableOfProxy.Select("ParentFolderID='" + nodeIDtoDelete + "'");
+                    DataRow[] children = tableOfProxy.Select("ParentFolderID='" + nodeIDtoDelete + "'");
                     DialogResult dr = DialogResult.Ignore;
-                    if (childes.Length > 0)
+                    if (children.Length > 0)
                     {
                         dr = MessageBox.Show("Are you sure you want to delete this folder and all its content?", "Delete Folder", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     }
@@ -325,7 +325,7 @@ namespace MelneVex
                     }
                     if (dr == DialogResult.Yes)
                     {
-                        tableOfProxy.deleteRowAndChilde(nodeIDtoDelete);
+                        tableOfProxy.deleteRowAndChildren(nodeIDtoDelete);
                         // Rebuild first, then Expand, since SelectedNode is only valid once the
                         // rebuild has selected the parent.
                         initTopology(nodeToShowAfter.nodeID);
@@ -340,8 +340,7 @@ namespace MelneVex
                     string parentFolderID = CurrRow[0]["ParentFolderID"].ToString();
                     tableOfProxy.Rows.Remove(CurrRow[0]);
                     initTopology(parentFolderID);
-                    DataTreeNode nodeToShowAfter = getNodeByNodeID(parentFolderID);
-                    
+
                     tableOfProxy.saveTBLToFile();
                     tableOfProxy.updateDataGrid(this);
                     SelectedNode.Expand();
@@ -368,7 +367,6 @@ namespace MelneVex
             tableOfProxy.changeParentID(copyFromID, copyToID);
             // After the rebuild, the moved node stays selected.
             initTopology(copyFromID);
-            DataTreeNode ntc = getNodeByNodeID(copyFromID);
             tableOfProxy.updateDataGrid(this);
         }
         /// <summary>
@@ -387,15 +385,15 @@ namespace MelneVex
             }
             PIDmng pidMng = new PIDmng();
             string newId = pidMng.getNEWpid();
-            tableOfProxy.CopyRowNchildes(copyFromID, copyToID, newId);
+            tableOfProxy.copyRowAndChildren(copyFromID, copyToID, newId);
             tableOfProxy.saveTBLToFile();
-            DataTreeNode nn = getNodeByNodeID(copyFromID);
+            DataTreeNode sourceNode = getNodeByNodeID(copyFromID);
             // The name is looked up with the new ID, so the copy gets a name that does not clash
             // with its new siblings.
-            string newName = tableOfProxy.suggestNodeName(nn.TextLable, copyToID, true, newId);
+            string newName = tableOfProxy.suggestNodeName(sourceNode.TextLable, copyToID, true, newId);
             tableOfProxy.changeRowName(newId, newName);
             initTopology(copyToID);
-            SelectedNode = (TreeNode)getNodeByNodeID(newId);
+            SelectedNode = getNodeByNodeID(newId);
             SelectedNode.Expand();
             tableOfProxy.updateDataGrid(this);
             return true;
@@ -403,19 +401,19 @@ namespace MelneVex
 
         public void addNewFolder(string addToID)
         {
-            DataTreeNode DtNode = getNodeByNodeID(addToID);
+            DataTreeNode parentNode = getNodeByNodeID(addToID);
             // No folders are added under "2".
-            if (DtNode.nodeID != "2")
+            if (parentNode.nodeID != "2")
             {
-                PIDmng PiDMng = new PIDmng();
+                PIDmng pidMng = new PIDmng();
                 // "3" is the folder image index and "0" the starting count. The new ID is not a
                 // real row yet, so "-10" is passed as the ID to exclude during the name check.
-                DataTreeNode dtn = new DataTreeNode(tableOfProxy.suggestNodeName("New Folder", addToID, true, "-10"), PiDMng.getNEWpid(), addToID, "3", "0");
-                DtNode.Nodes.Add(dtn);
-                DtNode.Expand();
+                DataTreeNode dtn = new DataTreeNode(tableOfProxy.suggestNodeName("New Folder", addToID, true, "-10"), pidMng.getNEWpid(), addToID, "3", "0");
+                parentNode.Nodes.Add(dtn);
+                parentNode.Expand();
                 tableOfProxy.addNewRow(dtn.TextLable, "", "", "", "", "", "", addToID, dtn.nodeID, "3", "", "", "true");//add image number which is the folder
                 tableOfProxy.saveTBLToFile();
-                SelectedNode = (TreeNode)dtn;
+                SelectedNode = dtn;
                 tableOfProxy.updateDataGrid(this);
                 // Starts a rename at once. The node is not TopNode, so BeforeLabelEdit defers it
                 // through the timer.
@@ -427,7 +425,7 @@ namespace MelneVex
         {
 
             DataTreeNode dtn = getNodeByNodeID(idToShow);
-            SelectedNode = (TreeNode)dtn;
+            SelectedNode = dtn;
             SelectedNode.Expand();
             Select();
         }

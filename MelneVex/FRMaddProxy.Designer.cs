@@ -128,7 +128,7 @@ namespace MelneVex
             this.tbMainPort.PromptChar = ' ';
             this.tbMainPort.Size = new System.Drawing.Size(82, 21);
             this.tbMainPort.TabIndex = 5;
-            this.tbMainPort.Leave += new System.EventHandler(this.maskedTextBox1_Leave);
+            this.tbMainPort.Leave += new System.EventHandler(this.portBox_Leave);
             // 
             // errorProvider1
             // 
@@ -192,7 +192,7 @@ namespace MelneVex
             this.TBhttpPort.Size = new System.Drawing.Size(82, 21);
             this.TBhttpPort.TabIndex = 9;
             this.TBhttpPort.Visible = false;
-            this.TBhttpPort.Leave += new System.EventHandler(this.maskedTextBox1_Leave);
+            this.TBhttpPort.Leave += new System.EventHandler(this.portBox_Leave);
             // 
             // label5
             // 
@@ -231,7 +231,7 @@ namespace MelneVex
             this.TBFTPport.Size = new System.Drawing.Size(82, 21);
             this.TBFTPport.TabIndex = 13;
             this.TBFTPport.Visible = false;
-            this.TBFTPport.Leave += new System.EventHandler(this.maskedTextBox1_Leave);
+            this.TBFTPport.Leave += new System.EventHandler(this.portBox_Leave);
             // 
             // label7
             // 
@@ -270,7 +270,7 @@ namespace MelneVex
             this.TBSecurePort.Size = new System.Drawing.Size(82, 21);
             this.TBSecurePort.TabIndex = 11;
             this.TBSecurePort.Visible = false;
-            this.TBSecurePort.Leave += new System.EventHandler(this.maskedTextBox1_Leave);
+            this.TBSecurePort.Leave += new System.EventHandler(this.portBox_Leave);
             // 
             // label9
             // 
@@ -310,7 +310,7 @@ namespace MelneVex
             this.TBSocksPort.Size = new System.Drawing.Size(82, 21);
             this.TBSocksPort.TabIndex = 15;
             this.TBSocksPort.Visible = false;
-            this.TBSocksPort.Leave += new System.EventHandler(this.maskedTextBox1_Leave);
+            this.TBSocksPort.Leave += new System.EventHandler(this.portBox_Leave);
             // 
             // label11
             // 

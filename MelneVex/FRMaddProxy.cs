@@ -88,11 +88,11 @@ namespace MelneVex
             this.topbar1.aHeader = "Edit proxy";
             this.topbar1.aDescription = "Use this dialog to edit proxy details.";
             this.rowtoEdit = _rowToEdit;
-            // Must run before spliteAddToBoxes. Switching to advanced moves the main address and
+            // Must run before splitAddToBoxes. Switching to advanced moves the main address and
             // port into the HTTP boxes and clears the main ones. Run afterwards, it would
             // overwrite the stored HTTP values and wipe the stored main ones.
             showHideAdvance(bool.Parse(rowtoEdit["IsAdvance"].ToString()));
-            spliteAddToBoxes(rowtoEdit["SplitedAddress"].ToString());
+            splitAddToBoxes(rowtoEdit["SplitedAddress"].ToString());
             this.topbar1.aImage = MelneVex.Properties.Resources.EditBTN;
             this.tbnotes.Text = rowtoEdit["Notes"].ToString();
             this.TBNameProxy.Text = rowtoEdit["Name"].ToString();
@@ -103,28 +103,27 @@ namespace MelneVex
         /// Splite string to boxes
         /// </summary>
         /// <param name="spd">String from proccesspiddat field SplitedAddress</param>
-        public void spliteAddToBoxes(string spd)
+        public void splitAddToBoxes(string spd)
         {
             // With fewer than ten fields, the boxes fill up to the first missing index. The
             // exception is then swallowed and the remaining boxes keep their current text.
             try
             {
 
-                string p = spd;
                 // Field order must match getFullAddForSplit: main, HTTP, FTP, secure, SOCKS, each
                 // as address then port. The trailing tab adds an eleventh, empty element that is
                 // not read.
-                string[] k = p.Split('\t');
-                TBmainPXadd.Text = k[0];
-                tbMainPort.Text = k[1];
-                TBhttpadd.Text = k[2];
-                TBhttpPort.Text = k[3];
-                TBFTPadd.Text = k[4];
-                TBFTPport.Text = k[5];
-                tbSecureAdd.Text = k[6];
-                TBSecurePort.Text = k[7];
-                TBsocksAdd.Text = k[8];
-                TBSocksPort.Text = k[9];
+                string[] fields = spd.Split('\t');
+                TBmainPXadd.Text = fields[0];
+                tbMainPort.Text = fields[1];
+                TBhttpadd.Text = fields[2];
+                TBhttpPort.Text = fields[3];
+                TBFTPadd.Text = fields[4];
+                TBFTPport.Text = fields[5];
+                tbSecureAdd.Text = fields[6];
+                TBSecurePort.Text = fields[7];
+                TBsocksAdd.Text = fields[8];
+                TBSocksPort.Text = fields[9];
             }
             catch
             {
@@ -187,7 +186,7 @@ namespace MelneVex
         /// <summary>
         /// Events on leave port textboxes
         /// </summary>
-        private void maskedTextBox1_Leave(object sender, EventArgs e)
+        private void portBox_Leave(object sender, EventArgs e)
         {
             // Wired only to the five port boxes, so the sender is always a MaskedTextBox.
             MaskedTextBox mtb = (MaskedTextBox)sender;
@@ -336,7 +335,7 @@ namespace MelneVex
         /// Get the proxy address with the http= etc. prefixes added
         /// </summary>
         /// <returns>Proxy string combine from all values</returns>
-        public string getAddressesss()
+        public string getAddresses()
         {
             string address = "";
             if (!IsAdvanceSetting)
@@ -403,7 +402,7 @@ namespace MelneVex
                 PIDmng pid = new PIDmng();
                 //Must put a new row while opening the form!!!!
                 this.rowToRet["Name"] = nameToRet();
-                this.rowToRet["Address"] = getAddressesss();
+                this.rowToRet["Address"] = getAddresses();
                 this.rowToRet["Status"] = "";
                 this.rowToRet["Region"] = "";
                 this.rowToRet["Proxy Type"] = "";
@@ -422,7 +421,7 @@ namespace MelneVex
             {
                 // Editing leaves ID, Region, Proxy Type and ParentFolderID as they were.
                 this.rowtoEdit["Name"] = nameToRet();
-                this.rowtoEdit["Address"] = getAddressesss();
+                this.rowtoEdit["Address"] = getAddresses();
                 this.rowtoEdit["Status"] = "";
                 this.rowtoEdit["Notes"] = tbnotes.Text.Trim();
                 this.rowtoEdit["ImageNumber"] = "5";
@@ -438,7 +437,7 @@ namespace MelneVex
                 return TBNameProxy.Text.Trim();
             }
 
-            return getAddressesss();
+            return getAddresses();
         }
 
         #region Form events
@@ -512,11 +511,10 @@ namespace MelneVex
         {
             bool toRet = true;
 
-            string txt = text;
             // Any ":" fails; empty text passes.
-            for (int i = 0; i < txt.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
-                char c = txt[i];
+                char c = text[i];
                 if (c == ':')
                 {
                     toRet = false;

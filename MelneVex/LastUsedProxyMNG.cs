@@ -10,26 +10,26 @@ namespace MelneVex
     /// </summary>
     class LastUsedProxyMNG
     {
-        ToolStripComboBox comp = new ToolStripComboBox();
-        public LastUsedProxyMNG(ref ToolStripComboBox _comp)
+        ToolStripComboBox comboBox = new ToolStripComboBox();
+        public LastUsedProxyMNG(ref ToolStripComboBox _comboBox)
         {
-            comp = _comp;
-            updateListINCombox();
+            comboBox = _comboBox;
+            updateListInComboBox();
             // Set after the items are filled, so the box shows the placeholder until a proxy is
             // picked.
-            comp.Text = "< Recently Used >";
+            comboBox.Text = "< Recently Used >";
         }
         
         public void addProxyToList(string Name,string Address)
         {
-            string s = iProperties.SettingNoRestore.Last20UsedPorxy;
-            string[] s1 = s.Split('\n' );
+            string list = iProperties.SettingNoRestore.Last20UsedPorxy;
+            string[] lines = list.Split('\n' );
             
             bool existed = false;
-            foreach (string s2 in s1)
+            foreach (string line in lines)
             {
-                string[] s3 = s2.Split('\t');
-                if (s3[0] == Name)
+                string[] fields = line.Split('\t');
+                if (fields[0] == Name)
                 {
                     existed = true;
                     break;
@@ -40,12 +40,12 @@ namespace MelneVex
                 // Split leaves an empty piece after the final newline, so a length above 20 means
                 // the list already holds 20 entries. Keeping the first 19 plus the new one caps it
                 // at 20, with the newest at the front.
-                if (s1.Length > 20)
+                if (lines.Length > 20)
                 {
                     iProperties.SettingNoRestore.Last20UsedPorxy = Name + "\t" + Address + "\n";
                     for (int i = 0; i < 19; i++)
                     {
-                        iProperties.SettingNoRestore.Last20UsedPorxy += s1[i] + "\n";
+                        iProperties.SettingNoRestore.Last20UsedPorxy += lines[i] + "\n";
                     }
                 }
                 else
@@ -58,65 +58,65 @@ namespace MelneVex
             {
                 int i = 0;
                 
-                // Rebuilt from the split copy in s1. A known name keeps its place in the list and
+                // Rebuilt from the split copy in lines. A known name keeps its place in the list and
                 // only its address changes.
                 iProperties.SettingNoRestore.Last20UsedPorxy = "";
 
-                foreach (string s2 in s1)
+                foreach (string line in lines)
                 {
-                    if (s2 != "")
+                    if (line != "")
                     {
                         // Stops after 20 non-empty lines, so the saved list never grows past 20.
                         if (i > 19)
                         {
                             break;
                         }
-                        string[] s3 = s2.Split('\t');
-                        if (s3[0] == Name)
+                        string[] fields = line.Split('\t');
+                        if (fields[0] == Name)
                         {
-                            s3[1] = Address;
+                            fields[1] = Address;
                         }
                         i += 1;
-                        iProperties.SettingNoRestore.Last20UsedPorxy += s3[0] + "\t" + s3[1] + "\n";
+                        iProperties.SettingNoRestore.Last20UsedPorxy += fields[0] + "\t" + fields[1] + "\n";
                     }
                 }
             }
 
 
-            updateListINCombox();
+            updateListInComboBox();
         }
 
         public string getAddressOfSelectedProxy(string name)
         {
-            string s = iProperties.SettingNoRestore.Last20UsedPorxy;
-            string[] s1 = s.Split('\n');
+            string list = iProperties.SettingNoRestore.Last20UsedPorxy;
+            string[] lines = list.Split('\n');
 
-            foreach (string s2 in s1)
+            foreach (string line in lines)
             {
-                string[] s3 = s2.Split('\t');
-                if (s3[0] == name)
+                string[] fields = line.Split('\t');
+                if (fields[0] == name)
                 {
-                    return s3[1];
+                    return fields[1];
                 }
             }
             // Null means no stored entry has this name.
             return null;
         }
 
-        public void updateListINCombox()
+        public void updateListInComboBox()
         {
-            string s = iProperties.SettingNoRestore.Last20UsedPorxy;
-            string[] s1 = s.Split('\n');
-            comp.Items.Clear();
+            string list = iProperties.SettingNoRestore.Last20UsedPorxy;
+            string[] lines = list.Split('\n');
+            comboBox.Items.Clear();
             // The placeholder is always item 0, so the proxy names start at index 1.
-            comp.Items.Add("< Recently Used >");
+            comboBox.Items.Add("< Recently Used >");
             
-            foreach (string s2 in s1)
+            foreach (string line in lines)
             {
-                if (s2 != "")
+                if (line != "")
                 {
-                    string[] s3 = s2.Split('\t');
-                    comp.Items.Add(s3[0]);
+                    string[] fields = line.Split('\t');
+                    comboBox.Items.Add(fields[0]);
                 }
             }
             
@@ -125,16 +125,16 @@ namespace MelneVex
 
         public List<string> getListOfAddressNames()
         {
-            string s = iProperties.SettingNoRestore.Last20UsedPorxy;
-            string[] s1 = s.Split('\n');
+            string list = iProperties.SettingNoRestore.Last20UsedPorxy;
+            string[] lines = list.Split('\n');
             List<string> names = new List<string>();
             
-            foreach (string s2 in s1)
+            foreach (string line in lines)
             {
-                if (s2 != "")
+                if (line != "")
                 {
-                    string[] s3 = s2.Split('\t');
-                    names.Add(s3[0]);
+                    string[] fields = line.Split('\t');
+                    names.Add(fields[0]);
                 }
             }
 

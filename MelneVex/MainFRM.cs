@@ -164,7 +164,7 @@ namespace MelneVex
             {
                 ProxyContainer container = new ProxyContainer();
                 container.isCheckRegion = isCheckRegion;
-                container.setTBLofCOuntry(ref countries.tableOfCountry);
+                container.setTBLofCountry(ref countries.tableOfCountry);
                 foreach (DataRow row in toCheck)
                 {
                     string[] hostPort = row["Address"].ToString().Split(':');

@@ -16,8 +16,8 @@ namespace MelneVex
         Label label2 = new Label();
         TextBox textBox = new TextBox();
         public ImageList ImagesLista = new ImageList();
-        PIDmng ids = new PIDmng();
-        int v = 50;
+        PIDmng pidMng = new PIDmng();
+        int copyCounter = 50;
         public String displayNodeIDinGrid = "-1";
         public MyDataMNG()
         {
@@ -110,12 +110,12 @@ namespace MelneVex
             // The XML is turned into bytes as ASCII, so any non-ASCII character in names or notes
             // becomes '?' on load.
             byte[] buffer = System.Text.Encoding.ASCII.GetBytes(xml);
-            MemoryStream ss = new MemoryStream(buffer);
+            MemoryStream xmlStream = new MemoryStream(buffer);
             try
             {
                 // Rows are appended to whatever is already in the table. initTable clears them
                 // before recreating defaults if this whole step fails.
-                this.ReadXml(ss);
+                this.ReadXml(xmlStream);
             }
             catch
             {
@@ -136,10 +136,10 @@ namespace MelneVex
                 StringWriter sw = new StringWriter();
                 XmlTextWriter xw = new XmlTextWriter(sw);
                 myDoc.WriteTo(xw);
-                String xmlwe = sw.ToString();
-                byte[] bufferwe = System.Text.Encoding.ASCII.GetBytes(xmlwe);
-                MemoryStream wee = new MemoryStream(bufferwe);
-                this.ReadXml(wee);
+                String repairedXml = sw.ToString();
+                byte[] repairedBuffer = System.Text.Encoding.ASCII.GetBytes(repairedXml);
+                MemoryStream repairedStream = new MemoryStream(repairedBuffer);
+                this.ReadXml(repairedStream);
                 this.saveTBLToFile();
             }
         }
@@ -205,15 +205,15 @@ namespace MelneVex
                 throw new Exception("Error 557: Same Node Id found for different nodes!!!\n");
             // The name is made unique among the new parent's children of the same kind before the
             // move, so the moved node does not clash with a sibling.
-            String newName = this.suggestNodeName(drs[0]["Name"].ToString().ToString(), newParent, Boolean.Parse(drs[0]["IsFolder"].ToString()),changeRowID);
+            String newName = this.suggestNodeName(drs[0]["Name"].ToString(), newParent, Boolean.Parse(drs[0]["IsFolder"].ToString()),changeRowID);
             drs[0]["ParentFolderID"] = newParent;
             drs[0]["Name"] = newName;
             this.saveTBLToFile();
         }
 
-        public void CopyRowNchildes(String copyFromID, String copyToID, String newID)
+        public void copyRowAndChildren(String copyFromID, String copyToID, String newID)
         {
-            ids = new PIDmng();
+            pidMng = new PIDmng();
             DataRow[] drs = this.Select("ID='" + copyFromID + "'");
             DataRow newrow = this.NewRow();
             if (drs.Length==1)
@@ -226,23 +226,23 @@ namespace MelneVex
             // Children are found by the source ID and re-parented under the new copy's ID,
             // recursing depth-first through the whole subtree. The copied root is added before its
             // children are searched.
-            DataRow[] childs = this.Select("ParentFolderID='" + copyFromID + "'");
-            if (childs.Length==0)
+            DataRow[] children = this.Select("ParentFolderID='" + copyFromID + "'");
+            if (children.Length==0)
                 return;
             else
             {
-                for (int x = 0; x < childs.Length; x++)
+                for (int x = 0; x < children.Length; x++)
                 {
-                    // v is a counter field that keeps growing across calls and is passed to
-                    // getNEWpid to obtain each child's new ID. The field ids is recreated at the
+                    // copyCounter keeps growing across calls and is passed to getNEWpid to obtain
+                    // each child's new ID. The field pidMng is recreated at the
                     // start of every recursive call.
-                    v++;
-                    this.CopyRowNchildes(childs[x]["ID"].ToString(), newrow["ID"].ToString(), ids.getNEWpid(v));
+                    copyCounter++;
+                    this.copyRowAndChildren(children[x]["ID"].ToString(), newrow["ID"].ToString(), pidMng.getNEWpid(copyCounter));
                 }
             }
         }
 
-        public void deleteRowAndChilde(String idToDelete)
+        public void deleteRowAndChildren(String idToDelete)
         {
             DataRow[] drs = this.Select("ID='" + idToDelete + "'");
             // Every row with this ID is removed, duplicates included, before the children are
@@ -256,14 +256,14 @@ namespace MelneVex
             }
             else
                 return;
-            DataRow[] childs = this.Select("ParentFolderID='" + idToDelete + "'");
-            if (childs.Length == 0)
+            DataRow[] children = this.Select("ParentFolderID='" + idToDelete + "'");
+            if (children.Length == 0)
                 return;
             else
             {
-                for (int x = 0; x < childs.Length; x++)
+                for (int x = 0; x < children.Length; x++)
                 {
-                    this.deleteRowAndChilde(childs[x]["ID"].ToString());
+                    this.deleteRowAndChildren(children[x]["ID"].ToString());
                 }
             }            
         }
@@ -315,7 +315,7 @@ namespace MelneVex
         }
 
 
-        public void addNewRow(String Name, String address, String status, String deleyTime, String Region, String Type, String Notes, String ParentFolderID, String ID, String ImageNumber, String IsAdvance, String SplitedAddress, String IsFolder)
+        public void addNewRow(String Name, String address, String status, String delayTime, String Region, String Type, String Notes, String ParentFolderID, String ID, String ImageNumber, String IsAdvance, String SplitedAddress, String IsFolder)
         {
             DataRow dr = this.NewRow();
             dr["Name"] = Name;
@@ -323,13 +323,11 @@ namespace MelneVex
             dr["Status"] = status;
             // Response Time is rounded to 2 decimals. For example, "123.456" becomes 123.46. Empty
             // or unparsable text gives DBNull, because the column is typed double.
-            if (deleyTime.ToString() != String.Empty)
+            if (delayTime != String.Empty)
             {
                 try
                 {
-                    double dtemp = Double.Parse(deleyTime);
-                    double imm = Math.Round(dtemp, 2);
-                    dr["Response Time"] = imm;
+                    dr["Response Time"] = Math.Round(Double.Parse(delayTime), 2);
                 }
                 catch
                 {
@@ -366,7 +364,7 @@ namespace MelneVex
             this.saveTBLToFile();
         }
 
-        public void changeTestProxyDetails(String idToChange, String Region, String Response_Time, String Status,String ImageNumber, String ProxyType,String SplitedAddress,String addressss)
+        public void changeTestProxyDetails(String idToChange, String Region, String Response_Time, String Status,String ImageNumber, String ProxyType,String SplitedAddress,String address)
         {
             DataRow[] drs = this.Select("ID='" + idToChange + "'");
             try
@@ -377,13 +375,11 @@ namespace MelneVex
                 }
                 if (Response_Time != "No Change")
                 {
-                    if (Response_Time.ToString() != String.Empty)
+                    if (Response_Time != String.Empty)
                     {
                         try
                         {
-                            double dtemp = Double.Parse(Response_Time);
-                            double imm = Math.Round(dtemp, 2);
-                            drs[0]["Response Time"] = imm;
+                            drs[0]["Response Time"] = Math.Round(Double.Parse(Response_Time), 2);
                         }
                         catch
                         {
@@ -411,9 +407,9 @@ namespace MelneVex
                 {
                     drs[0]["SplitedAddress"] = SplitedAddress;
                 }
-                if (addressss != "No Change")
+                if (address != "No Change")
                 {
-                    drs[0]["Address"] = addressss;
+                    drs[0]["Address"] = address;
                 }
             }
             catch
@@ -422,7 +418,7 @@ namespace MelneVex
             this.saveTBLToFile();
         }
 
-        public void changeTestProxyDetails(String idToChange, String Region, String Response_Time, String Status, String ImageNumber, String ProxyType, String SplitedAddress, String addressss,bool isSaveToFile)
+        public void changeTestProxyDetails(String idToChange, String Region, String Response_Time, String Status, String ImageNumber, String ProxyType, String SplitedAddress, String address,bool isSaveToFile)
         {
             DataRow[] drs = this.Select("ID='" + idToChange + "'");
             try
@@ -433,13 +429,11 @@ namespace MelneVex
                 }
                 if (Response_Time != "No Change")
                 {
-                    if (Response_Time.ToString() != String.Empty)
+                    if (Response_Time != String.Empty)
                     {
                         try
                         {
-                            double dtemp = Double.Parse(Response_Time);
-                            double imm = Math.Round(dtemp, 2);
-                            drs[0]["Response Time"] = imm;
+                            drs[0]["Response Time"] = Math.Round(Double.Parse(Response_Time), 2);
                         }
                         catch
                         {
@@ -467,9 +461,9 @@ namespace MelneVex
                 {
                     drs[0]["SplitedAddress"] = SplitedAddress;
                 }
-                if (addressss != "No Change")
+                if (address != "No Change")
                 {
-                    drs[0]["Address"] = addressss;
+                    drs[0]["Address"] = address;
                 }
             }
             catch
@@ -503,8 +497,8 @@ namespace MelneVex
         {
             // Status must equal "DEAD" exactly. The comparison follows the table's CaseSensitive
             // setting.
-            String comm = "ParentFolderID='" + parentID + "' and IsFolder='false' and Status='DEAD'";
-            DataRow[] drs = this.Select(comm);
+            String filter = "ParentFolderID='" + parentID + "' and IsFolder='false' and Status='DEAD'";
+            DataRow[] drs = this.Select(filter);
             if (drs.Length > 0)
                 return true;
             else
@@ -513,8 +507,8 @@ namespace MelneVex
 
         public void removeDeadProxyFromParent(String parentID)
         {
-            String comm = "ParentFolderID='" + parentID + "' and IsFolder='false' and Status='DEAD'";
-            DataRow[] drs = this.Select(comm);
+            String filter = "ParentFolderID='" + parentID + "' and IsFolder='false' and Status='DEAD'";
+            DataRow[] drs = this.Select(filter);
             for (int i = 0; i < drs.Length; i++)
             {
                 this.Rows.Remove(drs[i]);                
@@ -527,9 +521,9 @@ namespace MelneVex
             // Excludes the node being renamed or moved, so it never collides with its own current
             // name. The type matches only when IsFolder was stored as lower-case "true"/"false",
             // since bool.ToString gives "True".
-            String comm = "ParentFolderID='" + ParentID + "' and IsFolder='" + isFolder.ToString().ToLower() + "' and ID<>'" + nodeIDofChange + "'";
+            String filter = "ParentFolderID='" + ParentID + "' and IsFolder='" + isFolder.ToString().ToLower() + "' and ID<>'" + nodeIDofChange + "'";
             String nameToReturn = name;
-            DataRow[] drs = this.Select(comm); // load the row that has fold as parent ID
+            DataRow[] drs = this.Select(filter); // load the row that has fold as parent ID
             List<String> valCompare = new List<String>();
             if (drs.Length == 0)
                 return nameToReturn;
@@ -547,9 +541,9 @@ namespace MelneVex
                 for (int i = 0; i < valCompare.Count; i++)
                 {
                     Boolean isGood = true;
-                    foreach (String v in valCompare)
+                    foreach (String sibling in valCompare)
                     {                        
-                        if (v == nameToReturn)
+                        if (sibling == nameToReturn)
                         {
                             nameToReturn = name + "_" + gen.ToString();
                             gen++;
@@ -572,15 +566,15 @@ namespace MelneVex
             // level ("-1") with an empty path.
             if (isRowExist(this.displayNodeIDinGrid))
             {
-                DataTable tabletodispaly;
+                DataTable tableToDisplay;
 
-                tabletodispaly = this.getTableToDispaly(this.displayNodeIDinGrid);
-                dataGridView1.DataSource = tabletodispaly.DefaultView;
+                tableToDisplay = this.getTableToDisplay(this.displayNodeIDinGrid);
+                dataGridView1.DataSource = tableToDisplay.DefaultView;
                 // Sorted by ImageNumber ascending, as dataGridDisplayData does. The column is text,
                 // so the order is by string.
                 dataGridView1.Sort(dataGridView1.Columns["ImageNumber"],System.ComponentModel.ListSortDirection.Ascending);
                 dataGridView1.EnableHeadersVisualStyles = false;
-                // "  " is the unnamed image column that getTableToDispaly adds first.
+                // "  " is the unnamed image column that getTableToDisplay adds first.
                 dataGridView1.Columns["  "].FillWeight = 50;
                 dataGridView1.Columns["  "].MinimumWidth = 40;
                 dataGridView1.Columns["ParentFolderID"].Visible = false;
@@ -590,9 +584,9 @@ namespace MelneVex
                 dataGridView1.Columns["SplitedAddress"].Visible = false;
                 dataGridView1.Columns["IsFolder"].Visible = false;
                 // The path text comes from the tree node with the same ID. That node must exist
-                // there, or tiren is null.
-                DataTreeNode tiren = tree.getNodeByNodeID(this.displayNodeIDinGrid);
-                textBox.Text = tiren.FullPath;
+                // there, or shownNode is null.
+                DataTreeNode shownNode = tree.getNodeByNodeID(this.displayNodeIDinGrid);
+                textBox.Text = shownNode.FullPath;
             }
             else
             {                
@@ -603,8 +597,8 @@ namespace MelneVex
         public void dataGridDisplayData(String folderIdToDisplay,String _path)
         {
             this.displayNodeIDinGrid = folderIdToDisplay;
-            DataTable tabletodispaly = this.getTableToDispaly(folderIdToDisplay);
-            dataGridView1.DataSource = tabletodispaly.DefaultView;
+            DataTable tableToDisplay = this.getTableToDisplay(folderIdToDisplay);
+            dataGridView1.DataSource = tableToDisplay.DefaultView;
             dataGridView1.Sort(dataGridView1.Columns["ImageNumber"], System.ComponentModel.ListSortDirection.Ascending);
             dataGridView1.EnableHeadersVisualStyles = false;
             dataGridView1.Columns["  "].FillWeight = 30;
@@ -618,18 +612,18 @@ namespace MelneVex
             this.textBox.Text = _path;
         }
 
-        private DataTable getTableToDispaly(String IDToDispaly)
+        private DataTable getTableToDisplay(String IDToDisplay)
         {
             DataTable dtDis = new DataTable("ToDis");
             DataTable tmp = new DataTable("tmp");
             // With no rows, an empty table with the same column layout is still built, so the
             // column setup in the callers does not fail. The "empty folder" labels are shown
             // instead.
-            DataRow[] drs = this.Select("ParentFolderID = '" + IDToDispaly + "'"); // copy the filtered rows to a new DataTable from the DataGrig Data table
+            DataRow[] drs = this.Select("ParentFolderID = '" + IDToDisplay + "'"); // copy the filtered rows to a new DataTable from the DataGrig Data table
             if (drs.Length > 0)
             {
                 copyTableToDisplay(ref dtDis, drs);
-                this.dataGridLabelVisable(false);
+                this.dataGridLabelVisible(false);
             }
             else
             {
@@ -640,15 +634,15 @@ namespace MelneVex
                     dtDis.Columns.Add(dc);
                 }
                 
-                this.dataGridLabelVisable(true);
+                this.dataGridLabelVisible(true);
             }
             return dtDis;
         }
 
-        private void dataGridLabelVisable(Boolean visable)
+        private void dataGridLabelVisible(Boolean visible)
         {
-            label1.Visible = visable;
-            label2.Visible = visable;
+            label1.Visible = visible;
+            label2.Visible = visible;
         }
 
         private void copyTableToDisplay(ref DataTable copyTo, DataRow[] drs)

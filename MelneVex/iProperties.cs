@@ -85,14 +85,14 @@ namespace MelneVex
                 // Decides between a first-run file built from defaults and a merge of the stored
                 // file with the current defaults.
                 if (File.Exists(fileName) == false)
-                    whenPropFileNotExit();
+                    whenPropFileNotExist();
                 else
                     whenPropFileExist();
             }
 
             private void whenPropFileExist()
             {
-                loadTablFromFile(ref tblofProp);
+                loadTableFromFile(ref tblofProp);
 
                 DataTable tmp = new DataTable("tmp");
                 initTblCols(ref tmp);
@@ -124,7 +124,7 @@ namespace MelneVex
                 saveTblToFile(ref tblofProp);
             }
 
-            private void whenPropFileNotExit()
+            private void whenPropFileNotExist()
             {
 
                 // Clear runs on the old table, which is then discarded by initTblCols. The new
@@ -138,9 +138,9 @@ namespace MelneVex
             private void addNewRowToTBL(ref DataTable dt, string section, string name, string type, object defVal, bool allowSave)
             {
                 DataRow dr = dt.NewRow();
-                dr["section"] = section.ToString();
-                dr["name"] = name.ToString();
-                dr["type"] = type.ToString();
+                dr["section"] = section;
+                dr["name"] = name;
+                dr["type"] = type;
                 // All values are kept as strings. Ints and bools are parsed back in getPropValue,
                 // so the default must be in a form int.Parse or Boolean.Parse accepts. For
                 // example, 15 is stored as "15".
@@ -165,7 +165,7 @@ namespace MelneVex
                 dt.Columns.Add("allowSave");
             }
 
-            private Boolean loadTablFromFile(ref DataTable dt)
+            private Boolean loadTableFromFile(ref DataTable dt)
             {
                 try
                 {
@@ -203,8 +203,7 @@ namespace MelneVex
 
                 String encData = CryptorEngine.Encrypt(rowData,true);
 
-                try { File.WriteAllText(fileName, encData); }
-                catch (Exception e) { throw e; }
+                File.WriteAllText(fileName, encData);
             }
 
             public void setPropValue(string section, string name, string aValue)
@@ -212,7 +211,7 @@ namespace MelneVex
                 // Each write reloads from disk first, so a change made through another propMNG
                 // instance is not overwritten by a stale in-memory copy. Each accessor class holds
                 // its own instance, and the file on disk is the only shared state.
-                loadTablFromFile(ref tblofProp);
+                loadTableFromFile(ref tblofProp);
                 DataRow[] foundRows;
                 foundRows = tblofProp.Select("section='" + section + "' and name='" + name + "'");
                 // An unknown section or name is ignored silently and nothing is written.
@@ -223,7 +222,7 @@ namespace MelneVex
 
             public Object getPropValue(string section, string name)
             {
-                loadTablFromFile(ref tblofProp);
+                loadTableFromFile(ref tblofProp);
 
                 DataRow[] foundRows;
                 Object value;
@@ -262,7 +261,7 @@ namespace MelneVex
 
             public void reset(String section)
             {
-                loadTablFromFile(ref tblofProp);
+                loadTableFromFile(ref tblofProp);
 
                 DataRow[] foundRows;
                 // Empty result for an unknown section leaves the data unchanged, but the file is
@@ -277,7 +276,7 @@ namespace MelneVex
 
             public void reset(String section, String name)
             {
-                loadTablFromFile(ref tblofProp);
+                loadTableFromFile(ref tblofProp);
 
                 DataRow[] foundRows;
                 foundRows = tblofProp.Select("section='" + section + "' and name='" + name + "'");

@@ -127,7 +127,7 @@ namespace MelneVex.ManualProxyDownload
                             continue;
                         DataRow toInsert = dtFilteredIpsWithPort.NewRow();
                         toInsert["IP"] = ip.ToString();
-                        toInsert["Port"] = port; ;
+                        toInsert["Port"] = port;
                         dtFilteredIpsWithPort.Rows.Add(toInsert);
                     }
                     catch { }

@@ -54,11 +54,11 @@ namespace MelneVex.NewProxyChecker
         }
 
         //--------------check proxy address in syntax
-        private bool isAdrressSyntaxOK(string _host, string _port)
+        private bool isAddressSyntaxOK(string _host, string _port)
         {
             try
             {
-                WebProxy a=new WebProxy(_host,int.Parse(_port));
+                new WebProxy(_host,int.Parse(_port));
             }
             catch
             {
@@ -99,7 +99,7 @@ namespace MelneVex.NewProxyChecker
                 addItToList(_HOST, _Port, _Pid, false, "Cannot initialize port: " + _Port, _userIP);
                 return;
             }
-            if (!isAdrressSyntaxOK(_HOST, _Port))
+            if (!isAddressSyntaxOK(_HOST, _Port))
             {
                 addItToList(_HOST, _Port, _Pid, false, "Cannot initialize proxy address", _userIP);
                 return;
@@ -168,7 +168,7 @@ namespace MelneVex.NewProxyChecker
             { resetEvents[i].Set(); }
         }
         //------------------get country of proxy func------------
-        public void setTBLofCOuntry(ref DataTable tbl)
+        public void setTBLofCountry(ref DataTable tbl)
         {
             this.tableOfCountry = tbl;
         }
@@ -198,15 +198,14 @@ namespace MelneVex.NewProxyChecker
         }
         private long IPtoBin(string ip)
         {
-            string originalData = ip;
-            string[] splitedData = originalData.Split('.');
+            string[] octets = ip.Split('.');
 
-            long dotNet1 = long.Parse(splitedData[0]);
-            long dotNet2 = long.Parse(splitedData[1]);
-            long dotNet3 = long.Parse(splitedData[2]);
-            long dotNetValue = long.Parse(splitedData[3]);
+            long octet1 = long.Parse(octets[0]);
+            long octet2 = long.Parse(octets[1]);
+            long octet3 = long.Parse(octets[2]);
+            long octet4 = long.Parse(octets[3]);
 
-            long completedIPvalue = dotNet1 * 16777216 + dotNet2 * 65536 + dotNet3 * 256 + dotNetValue;
+            long completedIPvalue = octet1 * 16777216 + octet2 * 65536 + octet3 * 256 + octet4;
 
             return completedIPvalue;
         }

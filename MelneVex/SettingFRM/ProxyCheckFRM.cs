@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using JALLAREN;
 
-using iProperties=MelneVex.iProperties;
-
 namespace MelneVex.SettingFRM
 {
     public partial class ProxyCheckFRM : Form
@@ -21,8 +19,8 @@ namespace MelneVex.SettingFRM
         {
             try
             {
-                iProperties.MAIN.CheckProxy_TimesToCheck = int.Parse(tbTimesToCheck.Value.ToString());
-                iProperties.MAIN.CheckProxyTimeout = int.Parse(trackBar3.Value.ToString());
+                iProperties.MAIN.CheckProxy_TimesToCheck = (int)tbTimesToCheck.Value;
+                iProperties.MAIN.CheckProxyTimeout = trackBar3.Value;
             }
             catch
             {
@@ -31,7 +29,7 @@ namespace MelneVex.SettingFRM
 
         public void setSettingToUI()
         {
-            tbTimesToCheck.Value = (decimal)iProperties.MAIN.CheckProxy_TimesToCheck;
+            tbTimesToCheck.Value = iProperties.MAIN.CheckProxy_TimesToCheck;
             
             trackBar3.Value = iProperties.MAIN.CheckProxyTimeout;
         }
