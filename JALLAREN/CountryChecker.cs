@@ -68,18 +68,18 @@ namespace JALLAREN
                 return false;
             }
 
-            string[] coll;
+            string[] fields;
             for (int i = 0; i < lines.Length; i++)
             {
-                coll = lines[i].Split(new char[] { '\t' });
+                fields = lines[i].Split(new char[] { '\t' });
                 // Lines without three tab-separated fields or with non-numeric bounds are skipped,
                 // so a trailing empty line does not fail the load.
                 try
                 {
                     DataRow countryRow = tableOfCountry.NewRow();
-                    countryRow["Down"] = long.Parse(coll[0]);
-                    countryRow["Up"] = long.Parse(coll[1]);
-                    countryRow["Country"] = coll[2];
+                    countryRow["Down"] = long.Parse(fields[0]);
+                    countryRow["Up"] = long.Parse(fields[1]);
+                    countryRow["Country"] = fields[2];
                     tableOfCountry.Rows.Add(countryRow);
                 }
                 catch

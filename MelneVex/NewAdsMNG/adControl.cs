@@ -212,9 +212,9 @@ namespace MelneVex.NewAdsMNG
         {
             if (listOfKnowURL.Count > 0)
             {
-                Random ranN = new Random();
-                int iRan = ranN.Next(listOfKnowURL.Count);
-                string url = listOfKnowURL[iRan].Trim();
+                Random random = new Random();
+                int index = random.Next(listOfKnowURL.Count);
+                string url = listOfKnowURL[index].Trim();
                 string html = getDataFromURL(url);
 
                 if (html != null)
@@ -390,34 +390,34 @@ namespace MelneVex.NewAdsMNG
                 xmlNodeList = xml.SelectNodes("ads_manager/ads_List/adList_Size");
                 if (xmlNodeList.Count == 0)
                     return false;
-                foreach (XmlNode xn in xmlNodeList)
+                foreach (XmlNode sizeNode in xmlNodeList)
                 {
                     try
                     {
-                        if (xn.Attributes["size"].Value.ToString() == iAdSize.ToString())
+                        if (sizeNode.Attributes["size"].Value == iAdSize.ToString())
                         {
                             try
                             {
-                                xmlChildList = xn.SelectNodes("ad");
+                                xmlChildList = sizeNode.SelectNodes("ad");
                                 if (xmlNodeList.Count == 0)
                                     return false;
-                                foreach (XmlNode xn2 in xmlChildList)
+                                foreach (XmlNode adNode in xmlChildList)
                                 {
                                     if (iTargetApp == targetApp.all)
-                                        listOfKnowURL.Add(xn2.InnerText.Trim());
+                                        listOfKnowURL.Add(adNode.InnerText.Trim());
                                     else
                                     {
                                         try
                                         {
-                                            string tApp = xn2.Attributes["target"].Value.ToString().ToLower();
+                                            string tApp = adNode.Attributes["target"].Value.ToLower();
                                             if (tApp.Contains("all"))
-                                                listOfKnowURL.Add(xn2.InnerText.Trim());
+                                                listOfKnowURL.Add(adNode.InnerText.Trim());
                                             else if (tApp.Contains(iTargetApp.ToString()))
-                                                listOfKnowURL.Add(xn2.InnerText.Trim());
+                                                listOfKnowURL.Add(adNode.InnerText.Trim());
                                         }
                                         catch
                                         {
-                                            listOfKnowURL.Add(xn2.InnerText.Trim());
+                                            listOfKnowURL.Add(adNode.InnerText.Trim());
                                         }
                                     }
                                 }
